@@ -1,6 +1,7 @@
 using JoystickProgrammer.COM;
 using JoystickProgrammer.Forms;
 using JoystickProgrammer.Properties;
+using Settings = JoystickProgrammer.Properties.Settings;
 using NLog;
 using System;
 using System.ComponentModel;

@@ -8,15 +8,15 @@ namespace JoystickProgrammer
     /// </summary>
     static class FormHandler
     {
-        public static List<Form> OpenForms = new List<Form>();
-        public static Form ActiveForm { get; set; } = null;
+        public static List<System.Windows.Forms.Form> OpenForms = new List<System.Windows.Forms.Form>();
+        public static System.Windows.Forms.Form ActiveForm { get; set; } = null;
 
         public static string ActiveFormName => !(ActiveForm is null) ? ActiveForm.Name : "null";
 
         /// <summary>
         /// The first form registered becomes the active form until FormActivated is called.
         /// </summary>
-        public static void RegisterOpenForm(this Form newForm)
+        public static void RegisterOpenForm(this System.Windows.Forms.Form newForm)
         {
             OpenForms.Add(newForm);
             if (ActiveForm == null)
@@ -28,9 +28,9 @@ namespace JoystickProgrammer
         /// the foreach from running on a list that has changed. ActiveForm is left as it was, even
         /// when it is the form being removed.
         /// </summary>
-        public static void RemoveOpenForm(Form form)
+        public static void RemoveOpenForm(System.Windows.Forms.Form form)
         {
-            foreach (Form openForm in OpenForms)
+            foreach (System.Windows.Forms.Form openForm in OpenForms)
             {
                 if (openForm.Equals(form))
                 {
@@ -40,7 +40,7 @@ namespace JoystickProgrammer
             }
         }
 
-        public static void FormActivated(this Form activeForm)
+        public static void FormActivated(this System.Windows.Forms.Form activeForm)
         {
             ActiveForm = activeForm;
         }
@@ -57,7 +57,7 @@ namespace JoystickProgrammer
                      $"Open Forms #:\n\t{OpenForms.Count}\n" +
                      $"Open Forms:";
 
-            foreach (Form form in OpenForms)
+            foreach (System.Windows.Forms.Form form in OpenForms)
             {
                 // Forms without an owner show "null".
                 string owner = form.Owner == null ? "null" : form.Owner.Name;

@@ -1,12 +1,10 @@
 using System;
 using System.Drawing;
 using JoystickProgrammer.COM;
-using JoystickProgrammer.Communications;
 using JoystickProgrammer.Devices;
 using JoystickProgrammer.Forms;
 using ParameterFile;
 using ParameterFile.Parameters;
-using RedCell.Diagnostics.Update;
 using Telerik.WinControls.UI;
 
 namespace JoystickProgrammer

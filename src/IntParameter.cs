@@ -75,10 +75,10 @@ namespace JoystickProgrammer
         }
 
         public IntParameter(Devices.Device owner, int id, string name, int joystickValue,
-                      int min, int max, Manufacturer manufacturer, int minJSPhase, int minTIMPhase, DisplayFormat format)
+                      int min, int max, Manufacturer manufacturer, int minJSPhase, int minTIMPhase, DisplayFormat displayFormat)
             : base(owner, id, name, min, max, manufacturer, minJSPhase, minTIMPhase)
         {
-            Format = format;
+            Format = displayFormat;
 
             // Applies the starting value without CanSet or a device write. An invalid value is
             // dropped and leaves zero.

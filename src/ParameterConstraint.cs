@@ -415,9 +415,9 @@ namespace JoystickProgrammer
         {
             // Picks the last TopMost open form as owner, so the dialog stays in front of it. Each
             // form is read on its own UI thread.
-            Form activeForm = null;
+            System.Windows.Forms.Form activeForm = null;
 
-            foreach (Form myForm in Application.OpenForms)
+            foreach (System.Windows.Forms.Form myForm in Application.OpenForms)
             {
                 InvokeHandler.InvokeIfRequired(myForm, o => { if (myForm.TopMost) activeForm = myForm; });
             }

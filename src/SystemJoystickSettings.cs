@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using JoystickProgrammer.COM;
 using JoystickProgrammer.Forms;
 using Telerik.WinControls.UI;
-using TelerikCommon;
 
 namespace JoystickProgrammer {
     /// <summary>

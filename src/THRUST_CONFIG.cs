@@ -201,3 +201,22 @@ namespace JoystickProgrammer
         }
     }
 }
+
+namespace JoystickProgrammer
+{
+    /// <summary>
+    /// Reads a THRUST_CONFIG parameter through the THRUST_CONFIG class.
+    /// </summary>
+    public static class THRUST_CONFIGUtilities
+    {
+        private static THRUST_CONFIG Decode(IntParameter parameter) => new THRUST_CONFIG { Value = parameter.JoystickValue };
+
+        public static int GetEngineCount(IntParameter parameter) => Decode(parameter).EngineCount;
+
+        public static int GetThrusterCount(IntParameter parameter) => Decode(parameter).ThrusterCount;
+
+        public static ThrusterSpeed GetThrusterSpeed(IntParameter parameter) => Decode(parameter).IsProportional ? ThrusterSpeed.Proportional : ThrusterSpeed.Single;
+
+        public static ThrusterConfigType GetThrusterType(IntParameter parameter) => Decode(parameter).Type;
+    }
+}

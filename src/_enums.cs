@@ -81,4 +81,171 @@ namespace JoystickProgrammer
 		/// </summary>
 		Testing = 99,
 	}
+
+	public enum Manufacturer
+	{
+		Unknown,
+		Universal,
+		Lordazo,
+		Torlalor,
+		TorlalorQuaroRix,
+		Mercury,
+		MercMustang,
+		QuickSilver,
+		NoManufacturerRetract,
+		NoManufacturerNoRetract,
+	}
+	
+	public enum DeviceType
+	{
+		Joystick,
+		TIM,
+		Bridge,
+		ConfigTool,
+	}
+	
+	public enum DeviceState
+	{
+		Disconnected,
+		Connected,
+		Dummy,
+		Error,
+	}
+	
+	public enum DeviceConnection
+	{
+		Local,
+		Network,
+	}
+	
+	public enum COMPortState
+	{
+		Closed,
+		Opening,
+		Open,
+		Searching,
+		Warning,
+		Error,
+	}
+	
+	public enum COMMessagePart
+	{
+		Action,
+		DeviceID,
+		ParameterID,
+	}
+	
+	public enum InfoContainerTab
+	{
+		Software,
+		Ship,
+		TIM,
+		Joysticks,
+	}
+	
+	public enum JoystickStatusLabelState
+	{
+		normal,
+		wait,
+		success,
+		error,
+	}
+	
+	public enum DisplayFormat
+	{
+		None,
+		Value,
+		Percent,
+		Time,
+		Boolean,
+		Version,
+		ParameterFileID1,
+		ParameterFileID2,
+		JoystickType,
+		OnOff,
+		Direction,
+		BoatX,
+		BoatY,
+		BridgeInterface,
+		Retractable,
+		ABT_TRAC,
+	}
+	
+	public enum ConstraintOperator
+	{
+		Equal,
+		NotEqual,
+		LessThan,
+		LessThanOrEqual,
+		GreaterThan,
+		GreaterThanOrEqual,
+	}
+	
+	public enum ConstraintAction
+	{
+		None,
+		Log,
+		Warn,
+		Push,
+		Block,
+	}
+	
+	public enum ParameterAction
+	{
+		None = 0,
+		PlusEquals,
+		MinusEquals,
+	}
+	
+	public enum JoystickType
+	{
+		StandAlone,
+		Associated,
+		TransparentTransfer,
+	}
+	
+	public enum OnOff
+	{
+		Off,
+		On,
+	}
+	
+	public enum Direction
+	{
+		Increasing,
+		Decreasing,
+	}
+	
+	public enum BoatX
+	{
+		Port,
+		Starboard,
+		Both,
+	}
+	
+	public enum BoatY
+	{
+		None,
+		Bow,
+		Stern,
+		Both,
+	}
+	
+	/// <summary>
+	/// Null is -1, so the default value 0 is not Null (see BridgeThrusterTypes).
+	/// </summary>
+	public enum BridgeInterface
+	{
+		Null = -1,
+		ABT,
+		Quick,
+		VetusRCAN,
+		VetusVCAN,
+	}
+	
+	public enum ABT_TRAC
+	{
+		Off,
+		On,
+	}
 }

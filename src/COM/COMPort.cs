@@ -1,5 +1,6 @@
 using JoystickProgrammer.Properties;
 using JoystickProgrammer.Forms;
+using Settings = JoystickProgrammer.Properties.Settings;
 using NLog;
 
 using System;

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 using JoystickProgrammer.Annotations;
 using JoystickProgrammer.COM;
 using JoystickProgrammer.Forms;
-using JoystickProgrammer.Utilities;
+using static JoystickProgrammer.Utilities;
 using NLog;
 
 namespace JoystickProgrammer.Devices

@@ -3,7 +3,6 @@ using System.Runtime.CompilerServices;
 using JoystickProgrammer.Annotations;
 using JoystickProgrammer.Forms;
 using NLog;
-using JoystickProgrammer.Prompts;
 using System;
 using System.Linq;
 

@@ -293,7 +293,7 @@ namespace JoystickProgrammer.Devices
                 Globals.State.ApplicationInitializing = true;
             }
             // First create the dummy joystick and initialize it
-            _dummyJS = new Joystick(joystickID: 0, isDummy: true) { State = DeviceState.Dummy };
+            _dummyJS = new Joystick(0) { State = DeviceState.Dummy };
             _dummyJS.PropertyChanged += JoysticksPropertyChanged_Received;
 
             // create configuration tool Joystick objects for each possible FULL joystick board
@@ -342,7 +342,7 @@ namespace JoystickProgrammer.Devices
                 // %10, so positions must stay single digits for the two to agree.
                 var inactiveId = joystick.ID * 10 + iinactive;
                 Log.Info($"{inactiveId} Processing inactive v3 joystick [{iinactive}/{nInactive}] with ID='{inactiveId}'");
-                var newJs = new Joystick(joystickID: inactiveId, isDummy: true) { State = DeviceState.Connected, ActiveV3ID = iinactive };
+                var newJs = new Joystick(inactiveId, true) { State = DeviceState.Connected, ActiveV3ID = iinactive };
                 newJs.PropertyChanged += JoysticksPropertyChanged_Received;
                 _jsList.Add(newJs);
                 // Inactive IDs are appended in between full IDs. The Sort after the loop restores

@@ -314,11 +314,11 @@ namespace JoystickProgrammer.Devices
 			// Min and max are both 0, so the retract type can only hold 0.
 			Add(BRIDGE_RETRACT_TYPE = new IntParameter(this, 5, "BRIDGE_RETRACT_TYPE", 0, 0, 0, Manufacturer.Universal, 0, 4, displayFormat: DisplayFormat.Value));
 			Add(BRIDGE_INTERFACE = new EnumParameter<BridgeInterface>(this, 6, "BRIDGE_INTERFACE", BridgeInterface.Null, Manufacturer.Universal, 0, 4));
-			Add(BRIDGE_THRUSTER_DIRECTION = new BoolParameter(this, 7, "BRIDGE_THRUSTER_DIRECTION", false, Manufacturer.Universal, 0, 4, isTrue: "Reversed", isFalse: "Normal"));
+			Add(BRIDGE_THRUSTER_DIRECTION = new BoolParameter(this, 7, "BRIDGE_THRUSTER_DIRECTION", false, Manufacturer.Universal, 0, 4, valueIfTrue: "Reversed", valueIfFalse: "Normal"));
 			// This shares ID 7 with BRIDGE_THRUSTER_DIRECTION. BRIDGE_SW_REV_PropertyChanged never
 			// leaves both enabled at once.
-			Add(BRIDGE_BOW_THRUSTER_DIRECTION = new BoolParameter(this, 7, "BRIDGE_BOW_THRUSTER_DIRECTION", false, Manufacturer.Universal, 0, 4, isTrue: "Reversed", isFalse: "Normal"));
-			Add(BRIDGE_STERN_THRUSTER_DIRECTION = new BoolParameter(this, 8, "BRIDGE_STERN_THRUSTER_DIRECTION", false, Manufacturer.Universal, 0, 4, isTrue: "Reversed", isFalse: "Normal"));
+			Add(BRIDGE_BOW_THRUSTER_DIRECTION = new BoolParameter(this, 7, "BRIDGE_BOW_THRUSTER_DIRECTION", false, Manufacturer.Universal, 0, 4, valueIfTrue: "Reversed", valueIfFalse: "Normal"));
+			Add(BRIDGE_STERN_THRUSTER_DIRECTION = new BoolParameter(this, 8, "BRIDGE_STERN_THRUSTER_DIRECTION", false, Manufacturer.Universal, 0, 4, valueIfTrue: "Reversed", valueIfFalse: "Normal"));
 
 			// The string results from the following commands require math to be performed on them
 			EOCM_SW_REV.PropertyChanged += SW_REV_PropertyChanged;

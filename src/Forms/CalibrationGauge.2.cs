@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
-using JoystickProgrammer.Classes.Joystick;
 using JoystickProgrammer.Controls.Panels;
 using JoystickProgrammer.Properties;
 using static JoystickProgrammer.Globals;

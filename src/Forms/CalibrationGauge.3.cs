@@ -1,9 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
-using JoystickProgrammer.Common;
-using JoystickProgrammer.Common.Devices;
 using JoystickProgrammer.Controls.Panels;
-using JoystickProgrammer.Vjoy;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
 

@@ -3,8 +3,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using JoystickProgrammer.Controls;
-using JoystickProgrammer.Joysticks;
-using JoystickProgrammer.GIFs;
 using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
 using System.Management;

@@ -1,5 +1,4 @@
 namespace JoystickProgrammer.Forms {
-    using JoystickProgrammer.UI;
     using System;
     using System.ComponentModel;
     using System.Runtime.CompilerServices; 

@@ -18,7 +18,7 @@ namespace JoystickProgrammer.Forms {
 		/// </summary>
 		private bool _debugMode;
 		private readonly string _settingName;
-		private readonly object _parameter1;
+		private readonly dynamic _parameter1;
 		/// <summary>
 		/// Each parameter has its own pair of up and down actions, presumably driven by the Faster
 		/// and Slower buttons; the second set may describe a second limit changed together with the
@@ -26,7 +26,7 @@ namespace JoystickProgrammer.Forms {
 		/// </summary>
 		private readonly ParameterAction _setting1UpAction;
 		private readonly ParameterAction _setting1DownAction;
-		private readonly object _parameter2;
+		private readonly dynamic _parameter2;
 		private readonly ParameterAction _setting2UpAction;
 		private readonly ParameterAction _setting2DownAction;
 		private readonly CalibrationStep1Panel _panel1;

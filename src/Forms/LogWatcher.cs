@@ -106,17 +106,17 @@ namespace JoystickProgrammer.Forms
                 _selectedMatchOriginalColor = Color.Black;
 
                 // Set the location and size             
-                if (Settings.Default.LogWatcherLocation != new Point(-1, -1))
-                    Location = Settings.Default.LogWatcherLocation;
-                if (Settings.Default.LogWatcherSize != new Size(-1, -1))
-                    Size = Settings.Default.LogWatcherSize;
+                if (Properties.Settings.Default.LogWatcherLocation != new Point(-1, -1))
+                    Location = Properties.Settings.Default.LogWatcherLocation;
+                if (Properties.Settings.Default.LogWatcherSize != new Size(-1, -1))
+                    Size = Properties.Settings.Default.LogWatcherSize;
                 // Set level states
-                ((RadMenuItem)buttonFilter.Items["traceToolStripMenuItem"]).IsChecked = Settings.Default.LogWatcherTrace;
-                ((RadMenuItem)buttonFilter.Items["debugToolStripMenuItem"]).IsChecked = Settings.Default.LogWatcherDebug;
-                ((RadMenuItem)buttonFilter.Items["infoToolStripMenuItem"]).IsChecked = Settings.Default.LogWatcherInfo;
-                ((RadMenuItem)buttonFilter.Items["warnToolStripMenuItem"]).IsChecked = Settings.Default.LogWatcherWarn;
-                ((RadMenuItem)buttonFilter.Items["errorToolStripMenuItem"]).IsChecked = Settings.Default.LogWatcherError;
-                ((RadMenuItem)buttonFilter.Items["fatalToolStripMenuItem"]).IsChecked = Settings.Default.LogWatcherFatal;
+                ((RadMenuItem)buttonFilter.Items["traceToolStripMenuItem"]).IsChecked = Properties.Settings.Default.LogWatcherTrace;
+                ((RadMenuItem)buttonFilter.Items["debugToolStripMenuItem"]).IsChecked = Properties.Settings.Default.LogWatcherDebug;
+                ((RadMenuItem)buttonFilter.Items["infoToolStripMenuItem"]).IsChecked = Properties.Settings.Default.LogWatcherInfo;
+                ((RadMenuItem)buttonFilter.Items["warnToolStripMenuItem"]).IsChecked = Properties.Settings.Default.LogWatcherWarn;
+                ((RadMenuItem)buttonFilter.Items["errorToolStripMenuItem"]).IsChecked = Properties.Settings.Default.LogWatcherError;
+                ((RadMenuItem)buttonFilter.Items["fatalToolStripMenuItem"]).IsChecked = Properties.Settings.Default.LogWatcherFatal;
             }
         }
 
@@ -255,8 +255,8 @@ namespace JoystickProgrammer.Forms
             if (Globals.IsTorlalorServiceTech)
                 return;
             StartWatching();
-            Settings.Default.LogWatcherIsVisible = true;
-            Settings.Default.Save();
+            Properties.Settings.Default.LogWatcherIsVisible = true;
+            Properties.Settings.Default.Save();
             // Hands focus back to the main window so opening the watcher does not keep it.
             Globals.MainWindow.Activate();
         }
@@ -265,50 +265,50 @@ namespace JoystickProgrammer.Forms
         {            
             // Item names here must match the designer names, since the constructor restores these
             // settings by the same keys.
-            Settings.Default.LogWatcherTrace = ((RadMenuItem)(buttonFilter.Items["traceToolStripMenuItem"])).IsChecked;
-            Settings.Default.Save();
+            Properties.Settings.Default.LogWatcherTrace = ((RadMenuItem)(buttonFilter.Items["traceToolStripMenuItem"])).IsChecked;
+            Properties.Settings.Default.Save();
             SetLevel();
         }
 
         private void debugToolStripMenuItem_Click(object sender, EventArgs e)
         {            
-            Settings.Default.LogWatcherDebug = ((RadMenuItem)(buttonFilter.Items["debugToolStripMenuItem"])).IsChecked;
-            Settings.Default.Save();
+            Properties.Settings.Default.LogWatcherDebug = ((RadMenuItem)(buttonFilter.Items["debugToolStripMenuItem"])).IsChecked;
+            Properties.Settings.Default.Save();
             SetLevel();
         }
 
         private void infoToolStripMenuItem_Click(object sender, EventArgs e)
         {          
-            Settings.Default.LogWatcherInfo = ((RadMenuItem)(buttonFilter.Items["infoToolStripMenuItem"])).IsChecked;
-            Settings.Default.Save();
+            Properties.Settings.Default.LogWatcherInfo = ((RadMenuItem)(buttonFilter.Items["infoToolStripMenuItem"])).IsChecked;
+            Properties.Settings.Default.Save();
             SetLevel();
         }
 
         private void warnToolStripMenuItem_Click(object sender, EventArgs e)
         {           
-            Settings.Default.LogWatcherWarn = ((RadMenuItem)(buttonFilter.Items["warnToolStripMenuItem"])).IsChecked;
-            Settings.Default.Save();
+            Properties.Settings.Default.LogWatcherWarn = ((RadMenuItem)(buttonFilter.Items["warnToolStripMenuItem"])).IsChecked;
+            Properties.Settings.Default.Save();
             SetLevel();
         }
 
         private void errorToolStripMenuItem_Click(object sender, EventArgs e)
         {           
-            Settings.Default.LogWatcherError = ((RadMenuItem)(buttonFilter.Items["errorToolStripMenuItem"])).IsChecked;
-            Settings.Default.Save();
+            Properties.Settings.Default.LogWatcherError = ((RadMenuItem)(buttonFilter.Items["errorToolStripMenuItem"])).IsChecked;
+            Properties.Settings.Default.Save();
             SetLevel();
         }
 
         private void fatalToolStripMenuItem_Click(object sender, EventArgs e)
         {         
-            Settings.Default.LogWatcherFatal = ((RadMenuItem)(buttonFilter.Items["fatalToolStripMenuItem"])).IsChecked;
-            Settings.Default.Save();
+            Properties.Settings.Default.LogWatcherFatal = ((RadMenuItem)(buttonFilter.Items["fatalToolStripMenuItem"])).IsChecked;
+            Properties.Settings.Default.Save();
             SetLevel();
         }
 
         private void LogWatcher_Resize(object sender, EventArgs e)
         {
-            Settings.Default.LogWatcherSize = Size;
-            Settings.Default.Save();
+            Properties.Settings.Default.LogWatcherSize = Size;
+            Properties.Settings.Default.Save();
             // The row and strip have AutoSize off, so they are sized by hand to follow the command
             // bar.
             this.commandBarRowElement1.Size = new Size(this.toolStrip1.Width, this.toolStrip1.Height);
@@ -317,8 +317,8 @@ namespace JoystickProgrammer.Forms
 
         private void LogWatcher_LocationChanged(object sender, EventArgs e)
         {
-            Settings.Default.LogWatcherLocation = Location;
-            Settings.Default.Save();
+            Properties.Settings.Default.LogWatcherLocation = Location;
+            Properties.Settings.Default.Save();
         }
 
         private void LogWatcher_FormClosing(object sender, FormClosingEventArgs e)
@@ -332,8 +332,8 @@ namespace JoystickProgrammer.Forms
             if (e.CloseReason != CloseReason.UserClosing)
                 return;
             // Do stuff since we are closing with the user clicking X that we don't need to do when hiding the form
-            Settings.Default.LogWatcherIsVisible = false;
-            Settings.Default.Save();
+            Properties.Settings.Default.LogWatcherIsVisible = false;
+            Properties.Settings.Default.Save();
         }
 
         private void buttonClear_Click(object sender, EventArgs e)

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using JoystickProgrammer.Databinding;
 using NLog;
 using Telerik.WinControls.Themes;
 using Telerik.WinControls.UI;

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using JoystickProgrammer.RadHelpers;
 using Telerik.WinControls.UI;
 
 namespace  JoystickProgrammer.Controls.Panels

@@ -1,0 +1,43 @@
+using System;
+using System.Globalization;
+using NLog;
+
+namespace JoystickProgrammer
+{
+    public static class Logging
+    {
+        /// <summary>
+        /// The date layout of the log file; with the space after it, 24 characters.
+        /// </summary>
+        public const string DateFormat = "yyyy-MM-dd HH:mm:ss.fff";
+
+        private static readonly Logger Log = LogManager.GetCurrentClassLogger();
+
+        public static void LogException(Exception exception) => Log.Error(exception, exception.Message);
+
+        public static void LogException(this Exception exception, string context) => Log.Error(exception, context + ": " + exception.Message);
+
+        public static DateTime ParseLogDate(string date) => DateTime.ParseExact(date.Trim(), DateFormat, CultureInfo.InvariantCulture);
+
+        public static LogLevel ParseLogLevel(string level) => LogLevel.FromString(level.Trim());
+
+        public static TimeSpan ParseLogTime(string time) => TimeSpan.Parse(time.Trim(), CultureInfo.InvariantCulture);
+    }
+
+    /// <summary>
+    /// Logs the start and the end of a block of work.
+    /// </summary>
+    public sealed class LogSection : IDisposable
+    {
+        private static readonly Logger Log = LogManager.GetCurrentClassLogger();
+        private readonly string _title;
+
+        public LogSection(string title)
+        {
+            _title = title;
+            Log.Debug("--> " + _title);
+        }
+
+        public void Dispose() => Log.Debug("<-- " + _title);
+    }
+}

@@ -1,0 +1,6 @@
+namespace ParameterFile.Parameters
+{
+    public class ParameterFileID
+    {
+    }
+}
