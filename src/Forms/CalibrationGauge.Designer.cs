@@ -1,0 +1,9 @@
+namespace JoystickProgrammer.Forms
+{
+    public sealed partial class CalibrationGauge
+    {
+        private void InitializeComponent()
+        {
+        }
+    }
+}
