@@ -491,7 +491,7 @@ namespace JoystickProgrammer.COM
                     (!writeEnabledRetry) &&                               // was not already retried
                     (dataDictionary[COMMessagePart.ParameterID] != "1099") &&  // is not the Write Enable command
                     (dataDictionary[COMMessagePart.ParameterID] != "49") &&    // is not the Write Enable command
-                    (!data.StartsWith("WR,17,1"))                         // is not the Bridge Write Enable command
+                    (!data.StartsWith("WR,17,0,"))                        // is not the Bridge Write Enable command
                     )
                 {
                     // "COMMAND FAILED!" triggers the re-enable for any device, but "COMMAND FAILED

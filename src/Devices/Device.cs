@@ -667,7 +667,7 @@ namespace JoystickProgrammer.Devices
                      logUniversalJS = false;
 
                   // skip parameters for a bridge
-                  if (p.Owner.Type == DeviceType.Bridge)
+                  if (p.DeviceType == DeviceType.Bridge)
                   {
                      Log.Trace($"{p.ToLogString()} skipped: It is a bridge parameter");
                      parameterResults["Skipped > Bridge Parameter"]++;
@@ -774,9 +774,9 @@ namespace JoystickProgrammer.Devices
             //--- Identify write enable parameter to access from Joystick or TIM device
             int wr        = this is Joystick ? Globals.Joystick.JS_WRITE_KEY_PARAM_ID.ID : Globals.TIM.EOCM_WRITE_KEY_PARAM_ID.ID;
             // The command is "WR,<address>,<key parameter ID>,<key>" ending in a carriage return,
-            // and IDs above 10 go to address 1. A null response becomes the text "null", which
-            // falls into the unknown-error branch.
-            var writeResp = COMPort.SendDataLoop($"WR,{(ID > 10 ? 1 : ID)},{wr},{WriteKey}\r", 3) ?? "null";
+            // and IDs above 10 (inactive v3 units) go to their main joystick, ID/10. A null
+            // response becomes the text "null", which falls into the unknown-error branch.
+            var writeResp = COMPort.SendDataLoop($"WR,{(ID > 10 ? ID / 10 : ID)},{wr},{WriteKey}\r", 3) ?? "null";
             Log.Trace($"{ToIdLogString()} {ToTypeLogString()} Write enable response was {writeResp}");
 
             //-- Double error detection:

@@ -411,9 +411,10 @@ namespace JoystickProgrammer.Devices
 
             if (Connection == DeviceConnection.Network && ID > 0)
             {
-                // IDs above 10 are queried at address 1. 19 is the ID that SW_REV is registered
-                // with. A null reply becomes "null" so that ToLower and Contains do not throw.
-                var version = COM.COMPort.SendDataLoop($"RD,{(ID > 10 ? 1 : ID)},19\r", 3) ?? "null";
+                // IDs above 10 are queried at their main joystick, ID/10. 19 is the ID that SW_REV
+                // is registered with. A null reply becomes "null" so that ToLower and Contains do
+                // not throw.
+                var version = COM.COMPort.SendDataLoop($"RD,{(ID > 10 ? ID / 10 : ID)},19\r", 3) ?? "null";
                 version = version.ToLower();
                 if (version.Contains("error") || version.Contains("fail"))
                 {

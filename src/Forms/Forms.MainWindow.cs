@@ -2025,7 +2025,7 @@ namespace JoystickProgrammer.Forms
             tableMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
             tableMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
             tableMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 302F));
-            tableMain.Controls.Add(groupBoxCalibration, 0, 0);
+            tableMain.Controls.Add(groupBoxCalibration, 1, 0);
             tableMain.Controls.Add(tableLeftColumn, 0, 0);
             tableMain.Controls.Add(dock, 2, 0);
             tableMain.Dock = DockStyle.Fill;
