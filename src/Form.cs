@@ -665,9 +665,8 @@ namespace JoystickProgrammer
 
         public static void CancelButton_Click(object sender, EventArgs e)
         {
-            // The sender is the button, not the form, so this check fails and the click handler
-            // never closes the window itself.
-            if (sender is System.Windows.Forms.Form form)
+            // The sender is the button, so the window is the form that holds it.
+            if ((sender as Control)?.FindForm() is System.Windows.Forms.Form form)
             {
                 form.Close();
                 Globals.Status = "Changes were not saved";

@@ -302,8 +302,8 @@ namespace JoystickProgrammer.Devices
 			Add(EOCM_STERN_THR_MIN = new IntParameter(this, 1008, "EOCM_STERN_THR_MIN", 37, 0, 1023, Manufacturer.Universal, 0, 2, displayFormat: DisplayFormat.Percent));
 			Add(EOCM_STERN_THR_MAX = new IntParameter(this, 1009, "EOCM_STERN_THR_MAX", 703, 0, 1023, Manufacturer.Universal, 0, 2, displayFormat: DisplayFormat.Percent));
 			// This must follow the EOCM_SW_REV assignment, because the WriteKey getter reads
-			// EOCM_SW_REV.Value. The key is captured once, here, using the state at construction
-			// time.
+			// EOCM_SW_REV.Value. Built before any port is open, the Universal and Testing key is
+			// -1 here; Initialize sets the key again once the version is read.
 			Add(EOCM_WRITE_KEY_PARAM_ID = new WriteKeyParameter(this, 1099, "EOCM_WRITE_KEY_PARAM_ID", WriteKey, 0, 2));
 
 			Add(BRIDGE_WRITE_KEY = new WriteKeyParameter(this, 0, "BRIDGE_WRITE_KEY", 0x6146, 0, 4));
@@ -353,6 +353,8 @@ namespace JoystickProgrammer.Devices
 				// Write-enable first so that the following reads and the bridge probe run with the
 				// key already sent.
 				WriteEnable();
+				// The write retry in COMPort.SendDataLoop sends this parameter's key.
+				EOCM_WRITE_KEY_PARAM_ID.JoystickValue = WriteKey;
 
 				// A version of zero or less means the TIM version was not read.
 				if (EOCM_SW_REV.Value <= 0)
