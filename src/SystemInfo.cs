@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 
-using JoystickProgrammer.Devices;
 
 using Telerik.WinControls.UI;
 
@@ -151,7 +150,7 @@ namespace JoystickProgrammer
             if (!COM.COMPorts.HasActiveCOMPort) return;
 
             // An unknown type id returns null, which leaves the three thruster fields unchanged.
-            BridgeThrusterType bridgeTypeData = BridgeThrusterTypes.GetThrusterType(TIM.BRIDGE_TYPE_ID.Value);
+            Devices.BridgeThrusterType bridgeTypeData = Devices.BridgeThrusterTypes.GetThrusterType(TIM.BRIDGE_TYPE_ID.Value);
 
             if (bridgeTypeData != null)
             {
