@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using JoystickProgrammer.Devices;
 using JoystickProgrammer.Forms;
 using Telerik.WinControls.UI;
 using Xunit;
