@@ -1,6 +1,8 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using JoystickProgrammer;
@@ -20,6 +22,13 @@ namespace JoystickProgrammer.Tests
         public static readonly string Root = FindRoot();
         public Device Device { get; private set; }
         private readonly Thread _ui;
+        private readonly System.Threading.Timer _dismiss;
+
+        /// <summary>
+        /// The texts of the message boxes the program showed; each is closed at once, as a user
+        /// pressing OK would.
+        /// </summary>
+        public static readonly System.Collections.Concurrent.ConcurrentQueue<string> Messages = new System.Collections.Concurrent.ConcurrentQueue<string>();
 
         public ProgramFixture()
         {
@@ -28,6 +37,7 @@ namespace JoystickProgrammer.Tests
             _ui.SetApartmentState(ApartmentState.STA);
             _ui.Start();
             Wait(() => Globals.MainWindow != null && Globals.MainWindow.IsHandleCreated, 30);
+            _dismiss = new System.Threading.Timer(_ => Globals.MainWindow.BeginInvoke((Action)DismissMessageBoxes), null, 200, 200);
             Wait(() => Ui(() => Globals.Joysticks.HasActiveJoystick && Globals.Joystick.IsSynchronized && !Globals.State.SyncingJoystick), 60);
         }
 
@@ -54,8 +64,20 @@ namespace JoystickProgrammer.Tests
             }
         }
 
+        private static void DismissMessageBoxes()
+        {
+            foreach (System.Windows.Forms.Form form in Application.OpenForms.Cast<System.Windows.Forms.Form>().ToList())
+            {
+                if (form.GetType().Name != "MessageBoxForm") continue;
+                Messages.Enqueue(form.Text + ": " + string.Join(" ", form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(form))));
+                form.Close();
+            }
+        }
+
         public void Dispose()
         {
+            _dismiss.Dispose();
             Device.Dispose();
         }
 
