@@ -19,6 +19,12 @@ namespace JoystickProgrammer.Tests
     public sealed class ProgramFixture : IDisposable
     {
         public const string Port = "/dev/ttyUSB-COM7";
+
+        /// <summary>
+        /// A listed port with nothing on it.
+        /// </summary>
+        public const string SilentPort = "/dev/ttyUSB-COM9";
+        private readonly Process _silent;
         public static readonly string Root = FindRoot();
         public Device Device { get; private set; }
         private readonly Thread _ui;
@@ -33,6 +39,9 @@ namespace JoystickProgrammer.Tests
         public ProgramFixture()
         {
             Device = Device.Start();
+            _silent = Process.Start(new ProcessStartInfo("python3", "-c \"import os,time; m,s=os.openpty(); os.path.lexists('" + SilentPort + "') and os.remove('" + SilentPort + "'); " +
+                "os.symlink(os.ttyname(s),'" + SilentPort + "'); print('ready',flush=True); time.sleep(3600)\"") { UseShellExecute = false, RedirectStandardOutput = true });
+            _silent.StandardOutput.ReadLine();
             _ui = new Thread(() => typeof(Globals).Assembly.EntryPoint.Invoke(null, null)) { IsBackground = true };
             _ui.SetApartmentState(ApartmentState.STA);
             _ui.Start();
@@ -79,6 +88,8 @@ namespace JoystickProgrammer.Tests
         {
             _dismiss.Dispose();
             Device.Dispose();
+            _silent.Kill();
+            File.Delete(SilentPort);
         }
 
         private static string FindRoot()
