@@ -38,6 +38,8 @@ namespace JoystickProgrammer.Tests
 
         public ProgramFixture()
         {
+            // Each run starts from the default settings, whatever an earlier run saved.
+            Properties.Settings.Default.Reset();
             Device = Device.Start();
             _silent = Process.Start(new ProcessStartInfo("python3", "-c \"import os,time; m,s=os.openpty(); os.path.lexists('" + SilentPort + "') and os.remove('" + SilentPort + "'); " +
                 "os.symlink(os.ttyname(s),'" + SilentPort + "'); print('ready',flush=True); time.sleep(3600)\"") { UseShellExecute = false, RedirectStandardOutput = true });
