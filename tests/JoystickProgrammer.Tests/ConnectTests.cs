@@ -59,6 +59,7 @@ namespace JoystickProgrammer.Tests
         [Fact]
         public void IdentifyWritesParameter48AndCountsDown()
         {
+            SelectJoystick(1);
             ProgramFixture.Ui(() => Field<RadButton>("buttonIdentifyJoystick")).PerformClick();
             ProgramFixture.Wait(() => _program.Device.Log.Contains("WR,1,48,1 -> COMMAND PASSED!"), 10);
             ProgramFixture.Wait(() => ProgramFixture.Ui(() => Field<RadButton>("buttonIdentifyJoystick").Text).Any(char.IsDigit), 5);
@@ -67,6 +68,7 @@ namespace JoystickProgrammer.Tests
         [Fact]
         public void ARefusedWriteIsWriteEnabledAgainAndRetried()
         {
+            SelectJoystick(1);
             _program.Device.Lock();
             Globals.Joystick.JS_IDENTIFY_JS.JoystickValue = 1;
             string log = _program.Device.Log;
@@ -78,6 +80,7 @@ namespace JoystickProgrammer.Tests
         [Fact]
         public void AnOutOfRangeReplyPutsTheParameterBackToItsDefault()
         {
+            SelectJoystick(1);
             IntParameter thrustConfig = Globals.Joystick.THRUST_CONFIG;
             Assert.Equal("COMMAND PASSED!", COMPort.SendDataLoop("WR,1,14,99\r", 1));
             thrustConfig.Synchronized = false;
