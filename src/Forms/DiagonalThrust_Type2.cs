@@ -31,8 +31,8 @@ namespace JoystickProgrammer.Forms
 
         private void RefreshFields()
         {
-            // With selection hidden the radio buttons keep their designer defaults, yet Save still
-            // writes all four selections from them.
+            // With selection hidden the radio buttons keep their designer defaults, and Save leaves
+            // the four selections alone.
             if (_isEngineSelectionVisible)
             {
                 switch (Globals.Joystick.PSLD_AHD_SEL.Value)
@@ -143,35 +143,38 @@ namespace JoystickProgrammer.Forms
 
         private void buttonSave_Click(object sender, EventArgs e)
         {
-            // The final else maps to Both, so whichever radio is checked, or none, one of three
-            // values is always stored.
-            if (radioNWPort.IsChecked)
-                Globals.Joystick.PSLD_AHD_SEL.Value = BoatX.Port;
-            else if (radioNWStarboard.IsChecked)
-                Globals.Joystick.PSLD_AHD_SEL.Value = BoatX.Starboard;
-            else
-                Globals.Joystick.PSLD_AHD_SEL.Value = BoatX.Both;
+            // The final else maps to Both, so whichever radio is checked, one of three values is
+            // stored; hidden selections show no stored value and are not written.
+            if (_isEngineSelectionVisible)
+            {
+                if (radioNWPort.IsChecked)
+                    Globals.Joystick.PSLD_AHD_SEL.Value = BoatX.Port;
+                else if (radioNWStarboard.IsChecked)
+                    Globals.Joystick.PSLD_AHD_SEL.Value = BoatX.Starboard;
+                else
+                    Globals.Joystick.PSLD_AHD_SEL.Value = BoatX.Both;
 
-            if (radioSWPort.IsChecked)
-                Globals.Joystick.PSLD_AST_SEL.Value = BoatX.Port;
-            else if (radioSWStarboard.IsChecked)
-                Globals.Joystick.PSLD_AST_SEL.Value = BoatX.Starboard;
-            else
-                Globals.Joystick.PSLD_AST_SEL.Value = BoatX.Both;
+                if (radioSWPort.IsChecked)
+                    Globals.Joystick.PSLD_AST_SEL.Value = BoatX.Port;
+                else if (radioSWStarboard.IsChecked)
+                    Globals.Joystick.PSLD_AST_SEL.Value = BoatX.Starboard;
+                else
+                    Globals.Joystick.PSLD_AST_SEL.Value = BoatX.Both;
 
-            if (radioNEPort.IsChecked)
-                Globals.Joystick.SSLD_AHD_SEL.Value = BoatX.Port;
-            else if (radioNEStarboard.IsChecked)
-                Globals.Joystick.SSLD_AHD_SEL.Value = BoatX.Starboard;
-            else
-                Globals.Joystick.SSLD_AHD_SEL.Value = BoatX.Both;
+                if (radioNEPort.IsChecked)
+                    Globals.Joystick.SSLD_AHD_SEL.Value = BoatX.Port;
+                else if (radioNEStarboard.IsChecked)
+                    Globals.Joystick.SSLD_AHD_SEL.Value = BoatX.Starboard;
+                else
+                    Globals.Joystick.SSLD_AHD_SEL.Value = BoatX.Both;
 
-            if (radioSEPort.IsChecked)
-                Globals.Joystick.SSLD_AST_SEL.Value = BoatX.Port;
-            else if (radioSEStarboard.IsChecked)
-                Globals.Joystick.SSLD_AST_SEL.Value = BoatX.Starboard;
-            else
-                Globals.Joystick.SSLD_AST_SEL.Value = BoatX.Both;
+                if (radioSEPort.IsChecked)
+                    Globals.Joystick.SSLD_AST_SEL.Value = BoatX.Port;
+                else if (radioSEStarboard.IsChecked)
+                    Globals.Joystick.SSLD_AST_SEL.Value = BoatX.Starboard;
+                else
+                    Globals.Joystick.SSLD_AST_SEL.Value = BoatX.Both;
+            }
 
             // The NE and SE sliders are saved because each is kept equal to its NW or SW partner,
             // so either one of a pair gives the shared value.

@@ -1,12 +1,19 @@
-using Telerik.WinControls.UI;
+using JoystickProgrammer.Properties;
+using static JoystickProgrammer.Globals;
 
 namespace JoystickProgrammer.Forms
 {
-    public class SidewaysPropulsionThrustMinimum : RadForm
+    /// <summary>
+    /// Minimum sideways thrust of a joystick before version 3, whose one ahead and one astern
+    /// minimum serve both sides.
+    /// </summary>
+    public class SidewaysPropulsionThrustMinimum : CalibrationSliderWindow
     {
         public SidewaysPropulsionThrustMinimum()
+            : base("SidewaysPropulsionThrustMinimum", "Sideways Propulsion Thrust (Minimum)", "Set the Minimum Sideways Propulsion Thrust", Resources.joystick)
         {
-            Name = "SidewaysPropulsionThrustMinimum";
+            AddGroup("Ahead Thrust", ("Minimum", Joystick.XAHD_MIN));
+            AddGroup("Astern Thrust", ("Minimum", Joystick.XAST_MIN));
         }
     }
 }

@@ -16,9 +16,12 @@ namespace JoystickProgrammer.Properties
         internal static Icon Torlalor => BlankIcon;
 
         internal static Bitmap arrow_left_green => Blank;
+        internal static Bitmap boat => Blank;
         internal static Bitmap boat_diagonal => Blank;
         internal static Bitmap error => Blank;
         internal static Bitmap filter => Blank;
+        internal static Bitmap joystick => Blank;
+        internal static Bitmap joystick_E => Blank;
         internal static Bitmap joystick_N => Blank;
         internal static Bitmap joystick_NE => Blank;
         internal static Bitmap joystick_NW => Blank;
@@ -26,6 +29,7 @@ namespace JoystickProgrammer.Properties
         internal static Bitmap joystick_SE => Blank;
         internal static Bitmap joystick_SW => Blank;
         internal static Bitmap joystick_twist => Blank;
+        internal static Bitmap joystick_W => Blank;
         internal static Bitmap success => Blank;
         internal static Bitmap wait => Blank;
         internal static Bitmap warning => Blank;
