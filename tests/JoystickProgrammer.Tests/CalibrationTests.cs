@@ -183,5 +183,58 @@ namespace JoystickProgrammer.Tests
                 Put(() => Joystick.SLD_AHD_MAX, 596);
             }
         }
+
+        [Fact]
+        public void LoweringADiagonalSpeedPastTheSidewaysLimitWarnsAndCancelKeepsTheValue()
+        {
+            Put(() => Joystick.SFWD_AST_MAX, 150);
+            Globals.Version = Version.TorlalorEngineer;
+            try
+            {
+                var gauge = Open<CalibrationGauge>("buttonXYSpeedFwdPort");
+                Click(gauge, "buttonNo");
+                Click(gauge, "buttonMinus", 5);
+                Wait(() => Ui(() => Find<Button>(gauge, "buttonSave").Enabled), 5);
+                Globals.MainWindow.BeginInvoke(new Action(Find<Button>(gauge, "buttonSave").PerformClick));
+                // astern 30% + 5 = 35% reaches the sideways astern maximum of 32%
+                Wait(() => Ui(() => Application.OpenForms.Cast<System.Windows.Forms.Form>().Any(f => f.Text == "Warning")), 10);
+                Ui(() => Application.OpenForms.Cast<System.Windows.Forms.Form>().Single(f => f.Text == "Warning").DialogResult = DialogResult.Cancel);
+                Wait(() => _fixture.Device.Log.Contains("WR,1,4,35 "), 10);
+                Assert.Equal(150, Ui(() => Joystick.SFWD_AST_MAX.JoystickValue));
+                Ui(gauge.Close);
+            }
+            finally
+            {
+                Globals.Version = Version.Universal;
+                Put(() => Joystick.SFWD_AHD_MAX, 60);
+                Put(() => Joystick.SFWD_AST_MAX, 60);
+            }
+        }
+
+        [Fact]
+        public void AJoystickThatRefusedWriteEnableGetsReadOnlyWindows()
+        {
+            var state = typeof(Devices.Device).GetProperty(nameof(Devices.Device.WriteEnabledState));
+            Ui(() => state.SetValue(Joystick, WriteEnabledState.ReadOnly));
+            try
+            {
+                var window = Open<CalibrationSingleWindow>("buttonZRotationRatio");
+                var gauge = Open<CalibrationGauge>("buttonYAhead");
+                Ui(() =>
+                {
+                    Assert.Empty(window.Controls.Find("buttonSave", true));
+                    Assert.Equal("&Done", Find<Button>(window, "buttonCancel").Text);
+                    Assert.False(Sliders(window)[0].Enabled);
+                    Assert.Equal("Saving disabled. Joystick is Read-Only.", Find<Control>(window, "labelWarning").Text);
+                    Assert.Equal("Saving Disabled.\nJoystick is Read-Only.", Find<Control>(gauge, "labelNewSetting").Text);
+                    window.Close();
+                    gauge.Close();
+                });
+            }
+            finally
+            {
+                Ui(() => state.SetValue(Joystick, WriteEnabledState.WriteEnabled));
+            }
+        }
     }
 }
