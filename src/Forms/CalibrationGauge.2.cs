@@ -170,10 +170,9 @@ namespace JoystickProgrammer.Forms
             // mode.
             Joysticks.PropertyChanged += JoysticksPropertyChanged_Received;
 
-            // Two-parameter motions show the integer average of both settings on the needle, e.g.
-            // 60 and 41 give (60 + 41) / 2 = 50, so the gauge can differ from either stored value;
-            // display-only mode lists both exactly.
-            currentNeedle.Value = _singleSetting ? _parameter1.Value : (_parameter1.Value + _parameter2.Value) / 2;
+            // Two-parameter motions show the setting that rises with the speed on the needle, since
+            // Save moves the other one the opposite way; display-only mode lists both exactly.
+            currentNeedle.Value = _singleSetting ? _parameter1.Value : (_setting1UpAction == ParameterAction.PlusEquals ? _parameter1 : _parameter2).Value;
             gauge.Value = currentNeedle.Value;
 
             // Read-only only applies when a joystick is active; with none connected the form stays
@@ -235,8 +234,8 @@ namespace JoystickProgrammer.Forms
             gaugeLabel.Visibility = ElementVisibility.Hidden;
             labelNewSetting.Visible = false;
 
-            // Shows the needle value, which for two-parameter motions is the average rather than
-            // either stored value.
+            // Shows the needle value, which for two-parameter motions is the setting that rises
+            // with the speed.
             labelCurrentSetting.Text =
                 $"<html>Current {_settingName}: <strong><span style=\"color: #9d0000\">{currentNeedle.Value}%</span></strong></html>";
 

@@ -87,9 +87,8 @@ namespace JoystickProgrammer.Forms {
         private void JoysticksPropertyChanged_Received(object sender, PropertyChangedEventArgs e) {
             if(e.PropertyName.Equals(_parameter1.Name) || (!_singleSetting && e.PropertyName.Equals(_parameter2.Name))) {
                 InvokeHandler.InvokeIfRequired(gauge, _ => {
-                    // In pair mode the mean is computed before the cast; if the values are
-                    // integers it is truncated, e.g. (41 + 42) / 2 gives 41.
-                    currentNeedle.Value = (float)(this._singleSetting ? _parameter1.Value : (_parameter1.Value + _parameter2.Value) / 2);
+                    // In pair mode the needle shows the setting that rises with the speed.
+                    currentNeedle.Value = (float)(this._singleSetting ? _parameter1.Value : (_setting1UpAction == ParameterAction.PlusEquals ? _parameter1 : _parameter2).Value);
                     this.gauge.Value = this.currentNeedle.Value;
                     // A change arriving from the joystick replaces the dial value, so saving is
                     // disabled until the user steps it again.

@@ -95,9 +95,8 @@ namespace JoystickProgrammer.Forms
                     _parameter2.Value = (int)num3;
                 }
             }
-            // The needle uses the stored values, not the target. For example, (30 + 45) / 2 gives
-            // 37.
-            currentNeedle.Value = _singleSetting ? _parameter1.Value : (_parameter1.Value + _parameter2.Value) / 2;
+            // The needle uses the stored value, not the target, so a clamped value shows as stored.
+            currentNeedle.Value = _singleSetting ? _parameter1.Value : (_setting1UpAction == ParameterAction.PlusEquals ? _parameter1 : _parameter2).Value;
             gauge.Value = currentNeedle.Value;
             SetCurrentStep(1);
         }
