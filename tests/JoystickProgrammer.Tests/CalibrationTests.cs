@@ -139,7 +139,7 @@ namespace JoystickProgrammer.Tests
                 AssertWritten(2, 70, 380);
                 SaveSlider(Open<CalibrationSingleWindow>("buttonXRotationPort"), 0, 40);
                 AssertWritten(2, 0, 715);
-                Open<CalibrationSingleWindow>("buttonXUsePortParameters");
+                Assert.Null(Open<CalibrationSingleWindow>("buttonXUsePortParameters")); // a copy, no window
                 AssertWritten(2, 67, 715);
                 Put(() => Joystick.STARBOARD_XAST_MIN, 375);
                 Put(() => Joystick.PORT_XAHD_MAX, 675);
