@@ -832,6 +832,9 @@ namespace JoystickProgrammer.Forms
         /// </summary>
         private static void CloseForms()
         {
+            // Exit or restart follows every call, so windows that remember being open (the
+            // parameter grid) keep that for the next start.
+            Globals.State.ApplicationClosing = true;
             // This runs backwards because Close removes the form from OpenForms, which would shift
             // the later indices of a forward loop.
             for (int window = Application.OpenForms.Count - 1; window >= 0; window--)
