@@ -1,3 +1,7 @@
+using System;
+using System.ComponentModel;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using JoystickProgrammer.Forms;
 using Xunit;
@@ -25,15 +29,27 @@ namespace JoystickProgrammer.Tests
             Properties.Settings.Default.Save();
         }
 
+        /// <summary>
+        /// The title-bar help button and the window's Help button both show its help box, and the
+        /// window stays open.
+        /// </summary>
         [Fact]
-        public void AWindowWithHelpGetsItsHelpButtonAndText()
+        public void AWindowShowsItsHelpFromTheTitleBarAndItsHelpButton()
         {
             var form = ProgramFixture.Ui(() => Form.OpenWindow(new DiagonalThrust_Type2()));
+            Assert.Contains("For each diagonal direction configure:", ProgramFixture.Ui(() => form.GetFormHelpText()));
+            var helpButton = ProgramFixture.Ui(() => (Button)form.Controls.Find("buttonHelp", true)[0]);
+            var titleBarHelp = typeof(System.Windows.Forms.Form).GetMethod("OnHelpButtonClicked", BindingFlags.NonPublic | BindingFlags.Instance);
+            foreach (Action click in new Action[] { () => titleBarHelp.Invoke(form, new object[] { new CancelEventArgs() }), helpButton.PerformClick })
+            {
+                Globals.MainWindow.BeginInvoke(click);
+                System.Windows.Forms.Form box = null;
+                ProgramFixture.Wait(() => (box = ProgramFixture.Ui(() => Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f.Text == form.Text + " Help"))) != null, 10);
+                ProgramFixture.Ui(() => box.Close());
+            }
             ProgramFixture.Ui(() =>
             {
-                Assert.True(form.HelpButton);
-                Assert.Equal(form.Name, form.Controls.Find("buttonHelp", true)[0].Tag);
-                Assert.Contains("For each diagonal direction configure:", form.GetFormHelpText());
+                Assert.True(form.Visible);
                 form.Close();
             });
         }
