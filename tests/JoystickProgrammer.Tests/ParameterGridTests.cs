@@ -49,7 +49,7 @@ namespace JoystickProgrammer.Tests
             Assert.Contains("EOCM_BOW_THR_CENTER", names);
 
             Assert.Equal("150", Edit(grid, "RRA", "150"));
-            Assert.Contains("WR,1,8,150 -> COMMAND PASSED!", _program.Device.Log);
+            Assert.Contains($"WR,{Globals.Joysticks.ActiveJoystickID},8,150 -> COMMAND PASSED!", _program.Device.Log);
             ProgramFixture.Ui(() => grid.Close());
         }
 
@@ -59,7 +59,7 @@ namespace JoystickProgrammer.Tests
             var grid = OpenGrid();
             string before = ProgramFixture.Ui(() => Globals.Parameters["RRA"].ToString());
             Assert.Equal(before, Edit(grid, "RRA", "201"));
-            Assert.DoesNotContain("WR,1,8,201", _program.Device.Log);
+            Assert.DoesNotContain(",8,201", _program.Device.Log);
             ProgramFixture.Ui(() => grid.Close());
         }
 

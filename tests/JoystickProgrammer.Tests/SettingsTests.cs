@@ -25,8 +25,6 @@ namespace JoystickProgrammer.Tests
             });
             Properties.Settings.Default.Reload();
             Assert.Equal(1400, Properties.Settings.Default.COMReadTimeout);
-            Properties.Settings.Default.COMReadTimeout = 1500;
-            Properties.Settings.Default.Save();
         }
 
         /// <summary>
@@ -37,15 +35,13 @@ namespace JoystickProgrammer.Tests
         public void AWindowShowsItsHelpFromTheTitleBarAndItsHelpButton()
         {
             var form = ProgramFixture.Ui(() => Form.OpenWindow(new DiagonalThrust_Type2()));
-            Assert.Contains("For each diagonal direction configure:", ProgramFixture.Ui(() => form.GetFormHelpText()));
             var helpButton = ProgramFixture.Ui(() => (Button)form.Controls.Find("buttonHelp", true)[0]);
             var titleBarHelp = typeof(System.Windows.Forms.Form).GetMethod("OnHelpButtonClicked", BindingFlags.NonPublic | BindingFlags.Instance);
             foreach (Action click in new Action[] { () => titleBarHelp.Invoke(form, new object[] { new CancelEventArgs() }), helpButton.PerformClick })
             {
+                while (ProgramFixture.Messages.TryDequeue(out _)) { }
                 Globals.MainWindow.BeginInvoke(click);
-                System.Windows.Forms.Form box = null;
-                ProgramFixture.Wait(() => (box = ProgramFixture.Ui(() => Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(f => f.Text == form.Text + " Help"))) != null, 10);
-                ProgramFixture.Ui(() => box.Close());
+                ProgramFixture.Wait(() => ProgramFixture.Messages.Any(m => m.StartsWith(form.Text + " Help: ") && m.Contains("For each diagonal direction configure:")), 10);
             }
             ProgramFixture.Ui(() =>
             {
