@@ -7,7 +7,7 @@ using Telerik.WinControls.UI;
 namespace JoystickProgrammer {
     /// <summary>
     /// Shows the selected joystick's identity fields. Each setter raises SettingsChanged only when
-    /// its value actually changes, so a full populate can fire up to seven events.
+    /// its value actually changes, so a full populate can fire up to eight events.
     /// </summary>
     public class JoystickInfo {
         /// <summary>
@@ -138,6 +138,23 @@ namespace JoystickProgrammer {
             }
         }
 
+        string _joystickParameterFile;
+        /// <summary>
+        /// The parameter file last loaded into the programmed joystick
+        /// </summary>
+        [Category("Joystick")]
+        [DisplayName("Parameter File")]
+        [RadSortOrder(15)]
+        public string JoystickParameterFile {
+            get => _joystickParameterFile;
+            set {
+                if(_joystickParameterFile == value)
+                    return;
+                _joystickParameterFile = value;
+                RaisePropertyChanged();
+            }
+        }
+
         /// <summary>
         /// Initialize the joystick info.
         /// </summary>
@@ -154,7 +171,7 @@ namespace JoystickProgrammer {
         void Reset() {
             // The chained assignment still goes through each setter, so each field that changed
             // raises its own event, followed by one more unconditional event.
-            JoystickManufacturer = JoystickHardwareVersion = JoystickSoftwareVersion = JoystickPhase = JoystickWriteEnabledState = JoystickType = JoystickAssociatedID = "n/a";
+            JoystickManufacturer = JoystickHardwareVersion = JoystickSoftwareVersion = JoystickPhase = JoystickWriteEnabledState = JoystickType = JoystickAssociatedID = JoystickParameterFile = "n/a";
             RaisePropertyChanged();
         }
 
@@ -179,6 +196,7 @@ namespace JoystickProgrammer {
                 SetPhase();
                 SetManufacturer();
                 SetWriteEnabledState();
+                SetParameterFile();
                 // SetType runs last because it also fills the associated ID, which depends on the
                 // type.
                 SetType();
@@ -244,6 +262,13 @@ namespace JoystickProgrammer {
                     JoystickWriteEnabledState = "n/a";
                     break;
             }
+        }
+
+        /// <summary>
+        /// Sets the parameter file, as Globals.ParameterFileID shows it.
+        /// </summary>
+        void SetParameterFile() {
+            JoystickParameterFile = Globals.ParameterFileID.ToString(Globals.Joystick.PARAM_FILE_ID_1.Value, Globals.Joystick.PARAM_FILE_ID_2.Value);
         }
 
         /// <summary>
@@ -313,6 +338,10 @@ namespace JoystickProgrammer {
                     break;
                 case "WriteEnabledState":
                     SetWriteEnabledState();
+                    break;
+                case "PARAM_FILE_ID_1":
+                case "PARAM_FILE_ID_2":
+                    SetParameterFile();
                     break;
                 case "JS_TYPE":
                     SetType();

@@ -75,7 +75,8 @@ namespace JoystickProgrammer
         /// XOR with a fixed mask; applying the same XOR to EncryptedValue gives the stored value
         /// back. It always uses the own cached field, even when IsDelegate is true.
         /// </summary>
-        public int EncryptedValue => _joystickValue ^ 0x6146;
+        public int EncryptedValue => _joystickValue ^ EncryptionMask;
+        public const int EncryptionMask = 0x6146;
         public int Min { get; protected set; } = -1;
         public int Max { get; protected set; } = -1;
 

@@ -36,8 +36,8 @@ namespace JoystickProgrammer.Forms
         public static ParameterDebugForm GetInstance()
         {
             // Created on the first call and reused afterwards, so every caller shares one window
-            // and whatever it currently shows.
-            return _instance = _instance ?? new ParameterDebugForm();
+            // and whatever it currently shows; closing disposes it, so the next call makes a new one.
+            return _instance = _instance == null || _instance.IsDisposed ? new ParameterDebugForm() : _instance;
         }
 
         #region Window Initialization
