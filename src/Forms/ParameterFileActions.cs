@@ -284,14 +284,6 @@ namespace JoystickProgrammer.Forms
             _bufferedAction = OnVisibleAction.None;
         }
 
-        /// <summary>
-        /// Every resize reruns the row layout from the current styles and size.
-        /// </summary>
-        private void ParameterFileActions_Resize(object sender, System.EventArgs e)
-        {
-            ResizeLayout();
-        }
-
         private void buttonDone_Click(object sender, System.EventArgs e)
         {
             Close();
@@ -667,7 +659,6 @@ namespace JoystickProgrammer.Forms
             this.TopMost = true;
             this.Shown += new System.EventHandler(this.ParameterFileForm_Shown);
             this.DragDrop += new DragEventHandler(this.ParameterFileForm_DragDrop);
-            this.Resize += new System.EventHandler(this.ParameterFileActions_Resize);
             ((ISupportInitialize)(this.groupBoxOpen)).EndInit();
             this.groupBoxOpen.ResumeLayout(false);
             this.tableLayoutPanel2.ResumeLayout(false);
