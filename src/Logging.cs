@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Linq;
 using NLog;
 
 namespace JoystickProgrammer
@@ -17,9 +18,21 @@ namespace JoystickProgrammer
 
         public static void LogException(this Exception exception, string context) => Log.Error(exception, context + ": " + exception.Message);
 
-        public static DateTime ParseLogDate(string date) => DateTime.ParseExact(date.Trim(), DateFormat, CultureInfo.InvariantCulture);
+        /// <summary>
+        /// Entry marks a line that is not an entry as invalid and parses on, so a text that is not
+        /// a date gives DateTime.MinValue rather than throwing.
+        /// </summary>
+        public static DateTime ParseLogDate(string date)
+        {
+            DateTime.TryParseExact(date.Trim(), DateFormat, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime parsed);
+            return parsed;
+        }
 
-        public static LogLevel ParseLogLevel(string level) => LogLevel.FromString(level.Trim());
+        /// <summary>
+        /// A text that is not a level name gives LogLevel.Off, for the same reason.
+        /// </summary>
+        public static LogLevel ParseLogLevel(string level) =>
+            LogLevel.AllLevels.FirstOrDefault(known => known.Name.Equals(level.Trim(), StringComparison.OrdinalIgnoreCase)) ?? LogLevel.Off;
 
         public static TimeSpan ParseLogTime(string time) => TimeSpan.Parse(time.Trim(), CultureInfo.InvariantCulture);
     }

@@ -95,7 +95,7 @@ namespace JoystickProgrammer.Forms
         {
             if (path == "")
             {
-                path = Path.GetTempPath() + "\\joystick-config_log.txt";
+                path = Path.GetTempPath() + "joystick-config_log.txt";
             }
 
             // The using block closes the reader even if ReadToEnd throws.
@@ -471,7 +471,7 @@ namespace JoystickProgrammer.Forms
             RootElement.ApplyShapeToControl = true;
             ShowIcon = false;
             StartPosition = FormStartPosition.Manual;
-            Text = "Parameters";
+            Text = "Log Viewer";
             ThemeName = "Windows8";
             tableLayoutPanel1.ResumeLayout(false);
             tableLayoutPanel1.PerformLayout();

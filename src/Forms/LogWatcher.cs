@@ -134,8 +134,8 @@ namespace JoystickProgrammer.Forms
         private void StartWatching()
         {
             // The Watching = true at the end re-enters this method through the setter; this guard
-            // returns at once then, because the setter has already set _watching.
-            if (_watching) return;
+            // returns at once then, because the rule is already in the configuration.
+            if (LogManager.Configuration.LoggingRules.Contains(_watcherRule)) return;
             // Notify that we are starting and creating the target
             log.Text += "Starting Log Watcher... Please wait." + Environment.NewLine;
             // The target writes into the existing log box. The layout left-aligns the uppercased

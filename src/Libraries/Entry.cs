@@ -94,7 +94,7 @@ namespace JoystickProgrammer.Libraries
             string[] parts = StringUtilities.SplitAtChar(entry, 24);
             Date = Logging.ParseLogDate(parts[0]);
             // Parse the Level
-            parts = StringUtilities.SplitAtChar(entry, 5);
+            parts = StringUtilities.SplitAtChar(parts[1], 5);
             Level = Logging.ParseLogLevel(parts[0]);
             // Parse the sender
             entry = parts[1];

@@ -1,0 +1,176 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using JoystickProgrammer.COM;
+using JoystickProgrammer.Forms;
+using JoystickProgrammer.Libraries;
+using NLog;
+using Telerik.WinControls.UI;
+using Xunit;
+
+namespace JoystickProgrammer.Tests
+{
+    /// <summary>
+    /// The log jobs, the COM Port Messenger and the log file parser, run in the program as the
+    /// fixture started it; each window is opened through the main window's own menu item.
+    /// </summary>
+    [Collection("Program")]
+    public class LogTests
+    {
+        private static readonly Logger Log = LogManager.GetCurrentClassLogger();
+        private static readonly string LogFile = Path.GetTempPath() + "joystick-config_log.txt";
+        private readonly ProgramFixture _program;
+
+        public LogTests(ProgramFixture program) => _program = program;
+
+        /// <summary>
+        /// Clicks a menu item of the main window, e.g. "menuHelpWatchLocalLog".
+        /// </summary>
+        public static void ClickMenu(string name) => ProgramFixture.Ui(() =>
+            ((RadMenuItem)typeof(MainWindow).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Globals.MainWindow)).PerformClick());
+
+        private static T Find<T>(string form, string control) where T : Control =>
+            (T)Application.OpenForms[form].Controls.Find(control, true)[0];
+
+        [Fact]
+        public void LoggedLinesParseBackWithTheirLevelCallerAndContinuationLines()
+        {
+            string marker = Guid.NewGuid().ToString();
+            Log.Info("plain " + marker);
+            Log.Warn("two " + marker + "\n\tlines");
+            Log.Error(new InvalidOperationException("boom"), "failed " + marker);
+            LogManager.Flush();
+
+            var logfile = new Logfile(File.ReadAllText(LogFile));
+            Session session = logfile.SessionList[0];
+            session.ParseEntries();
+            var entries = session.EntryList.Where(entry => entry.Message.Contains(marker)).ToList();
+
+            Assert.Equal(Environment.MachineName, logfile.Machine);
+            Assert.Equal(new[] { LogLevel.Info, LogLevel.Warn, LogLevel.Error }, entries.Select(entry => entry.Level));
+            Assert.All(entries, entry => Assert.Equal(("LogTests", nameof(LoggedLinesParseBackWithTheirLevelCallerAndContinuationLines)), (entry.SourceCodeClass, entry.SourceCodeFunction)));
+            Assert.Equal(DateTime.Today, entries[0].Date.Date);
+            Assert.EndsWith(marker + "\nlines", entries[1].Message);
+            Assert.Contains("System.InvalidOperationException: boom", entries[2].Message);
+        }
+
+        [Fact]
+        public void LinesThatAreNotEntriesAreSkippedOrKeptWithoutStoppingTheParse()
+        {
+            const string rule = "=================================================================================================================================";
+            var logfile = new Logfile("stray text\n" + rule + "\n+ Process Time: 00:00:01.500\n" + rule + "\n" +
+                                      "2024-05-01 10:00:00.000 INFO Loaded log file.\n\tSessions: 1\n\t\t2024-05-01 09:00:00, 7 lines\tLogfile..ctor\n" +
+                                      "2024-05-01 10:00:02.000 DEBUGlast\tLogTests.Last\n");
+            Session session = Assert.Single(logfile.SessionList);
+            session.ParseEntries();
+
+            Assert.Equal(TimeSpan.FromSeconds(1.5), session.RunTime);
+            Assert.Equal("00:00:02", session.Duration);
+            Assert.Equal(new[] { "Loaded log file.\nSessions: 1", "last" }, new[] { session.EntryList[0].Message, session.EntryList.Last().Message });
+        }
+
+        [Fact]
+        public void ViewLogFileAndShowInFolderHandTheLogFileToTheShell()
+        {
+            string record = Path.GetTempPath() + "shell-stand-in.log";
+            File.Delete(record);
+            Environment.SetEnvironmentVariable("PATH", Path.Combine(ProgramFixture.Root, "stubs", "shell") + ":" + Environment.GetEnvironmentVariable("PATH"));
+
+            ClickMenu("menuViewLogfileView");
+            ClickMenu("menuViewLogfileShowInFolder");
+
+            ProgramFixture.Wait(() => File.Exists(record) && File.ReadAllLines(record).Length == 2, 10);
+            Assert.Equal(new[] { "xdg-open " + LogFile, "explorer.exe /select," + LogFile }, File.ReadAllLines(record).OrderByDescending(line => line));
+        }
+
+        [Fact]
+        public void LogWatcherShowsNewLinesAgainAfterItWasClosedAndReopened()
+        {
+            Globals.InDeveloperMode = true;
+            try
+            {
+                ClickMenu("menuHelpWatchLocalLog");
+                var box = ProgramFixture.Ui(() => Find<RichTextBox>("LogWatcher", "log"));
+                Log.Info("first");
+                ProgramFixture.Wait(() => ProgramFixture.Ui(() => box.Text.Contains("first")), 5);
+
+                ProgramFixture.Ui(() => Application.OpenForms["LogWatcher"].Close());
+                Log.Info("while closed");
+                ClickMenu("menuHelpWatchLocalLog");
+                Log.Info("reopened");
+                ProgramFixture.Wait(() => ProgramFixture.Ui(() => box.Text.Contains("reopened")), 5);
+                Assert.DoesNotContain("while closed", ProgramFixture.Ui(() => box.Text));
+            }
+            finally
+            {
+                ProgramFixture.Ui(() => Application.OpenForms["LogWatcher"].Close());
+                Globals.InDeveloperMode = false;
+            }
+        }
+
+        [Fact]
+        public void LogViewerListsTheSessionsAndShowsAnEntrysText()
+        {
+            ClickMenu("menuHelpLogViewUploadedLogFiles");
+            ProgramFixture.Ui(() =>
+            {
+                var entries = Find<DataGridView>("LogViewer", "gridEntries");
+                Assert.NotEmpty(((LogViewer)Application.OpenForms["LogViewer"]).Sessions.Rows.Cast<DataGridViewRow>());
+                Assert.NotEmpty(entries.Rows.Cast<DataGridViewRow>());
+                entries.CurrentCell = entries.Rows[1].Cells.Cast<DataGridViewCell>().First(cell => cell.Visible);
+                Assert.Equal(((Entry)entries.Rows[1].DataBoundItem).Text, Find<RadLabel>("LogViewer", "labelEntryText").Text);
+                Application.OpenForms["LogViewer"].Close();
+            });
+        }
+
+        [Fact]
+        public void UploadRefusesAnEmptyDescriptionAndSendsTheDescriptionWithTheLogFile()
+        {
+            string store = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+            var receiver = Process.Start(new ProcessStartInfo("python3",
+                $"\"{Path.Combine(ProgramFixture.Root, "stubs", "upload", "receiver.py")}\" --port {new Uri(Properties.Settings.Default.LogUploadAddress).Port} --dir \"{store}\"")
+                { UseShellExecute = false, RedirectStandardOutput = true });
+            try
+            {
+                Assert.StartsWith("ready", receiver.StandardOutput.ReadLine());
+                ClickMenu("menuHelpUploadLogFile");
+                ProgramFixture.Ui(() =>
+                {
+                    Find<RadButton>("LogUpload", "buttonSend").PerformClick();
+                    Assert.NotEmpty(Find<RadLabel>("LogUpload", "labelStatus").Text);
+                    Assert.Empty(Directory.GetFiles(store));
+
+                    Find<RadTextBox>("LogUpload", "textBoxDescription").Text = "The gauge froze.";
+                    Find<RadButton>("LogUpload", "buttonSend").PerformClick();
+                    Assert.Null(Application.OpenForms["LogUpload"]);
+                });
+                Assert.Equal("The gauge froze.", File.ReadAllText(Path.Combine(store, "1-description.txt")));
+                Assert.StartsWith(File.ReadAllText(Path.Combine(store, "1-log.txt")).Substring(0, 200), File.ReadAllText(LogFile));
+            }
+            finally
+            {
+                receiver.Kill();
+            }
+        }
+
+        [Fact]
+        public void MessengerSendsACommandAndListsTheDevicesReply()
+        {
+            ClickMenu("menuHelpCOMPortMessenger");
+            string shown = ProgramFixture.Ui(() =>
+            {
+                Find<RadTextBox>("COMDebug", "textBoxCommand").Text = "RD,1,14";
+                Find<RadButton>("COMDebug", "buttonSend").PerformClick();
+                var list = Find<ListBox>("COMDebug", "listMessages");
+                Application.OpenForms["COMDebug"].Close();
+                return (string)list.Items[list.Items.Count - 1];
+            });
+            string reply = _program.Device.Log.Trim().Split('\n').Last();
+            Assert.StartsWith("RD,1,14 -> Value = ", reply);
+            Assert.Equal("RD,1,14  >>  " + reply.Substring("RD,1,14 -> Value = ".Length), shown);
+        }
+    }
+}
