@@ -833,10 +833,11 @@ namespace JoystickProgrammer.Forms
         private static void CloseForms()
         {
             // This runs backwards because Close removes the form from OpenForms, which would shift
-            // the later indices of a forward loop.
+            // the later indices of a forward loop. The log watcher is left to Application.Exit: a
+            // Close here counts as the user closing it, which would forget that it was open.
             for (int window = Application.OpenForms.Count - 1; window >= 0; window--)
             {
-                if (!(Application.OpenForms[window] is MainWindow))
+                if (!(Application.OpenForms[window] is MainWindow || Application.OpenForms[window] is LogWatcher))
                     Application.OpenForms[window].Close();
             }
         }
@@ -1116,8 +1117,9 @@ namespace JoystickProgrammer.Forms
         /// </summary>
         private void menuViewLogfileView_Click(object sender, EventArgs e)
         {
-            // This is the same temp-folder log path used by the show-in-folder entry.
-            System.Diagnostics.Process.Start(Path.GetTempPath() + "joystick-config_log.txt");
+            // This is the same temp-folder log path used by the show-in-folder entry. Explorer opens
+            // it in its viewer; Mono's shell execute opens no bare file name.
+            System.Diagnostics.Process.Start("explorer.exe", Path.GetTempPath() + "joystick-config_log.txt");
         }
 
         /// <summary>

@@ -81,11 +81,12 @@ namespace JoystickProgrammer.Properties
         public bool LogWatcherFatal { get => (bool)this[nameof(LogWatcherFatal)]; set => this[nameof(LogWatcherFatal)] = value; }
 
         /// <summary>
-        /// Where Help > Upload Log File posts the bug report; by default the stand-in receiver
+        /// Where Help > Upload Log File posts the bug report (application scope, so the program's
+        /// .exe.config can point it elsewhere); by default the stand-in receiver
         /// stubs/upload/receiver.py on this machine.
         /// </summary>
-        [UserScopedSetting, DefaultSettingValue("http://127.0.0.1:8765/upload")]
-        public string LogUploadAddress { get => (string)this[nameof(LogUploadAddress)]; set => this[nameof(LogUploadAddress)] = value; }
+        [ApplicationScopedSetting, DefaultSettingValue("http://127.0.0.1:8765/upload")]
+        public string LogUploadAddress => (string)this[nameof(LogUploadAddress)];
 
         [UserScopedSetting, DefaultSettingValue("False")]
         public bool ParameterGridIsVisible { get => (bool)this[nameof(ParameterGridIsVisible)]; set => this[nameof(ParameterGridIsVisible)] = value; }

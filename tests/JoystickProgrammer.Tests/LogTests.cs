@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -10,6 +11,9 @@ using JoystickProgrammer.Libraries;
 using NLog;
 using Telerik.WinControls.UI;
 using Xunit;
+using Xunit.Abstractions;
+
+[assembly: TestCollectionOrderer("JoystickProgrammer.Tests.ExitLast", "JoystickProgrammer.Tests")]
 
 namespace JoystickProgrammer.Tests
 {
@@ -83,7 +87,7 @@ namespace JoystickProgrammer.Tests
             ClickMenu("menuViewLogfileShowInFolder");
 
             ProgramFixture.Wait(() => File.Exists(record) && File.ReadAllLines(record).Length == 2, 10);
-            Assert.Equal(new[] { "xdg-open " + LogFile, "explorer.exe /select," + LogFile }, File.ReadAllLines(record).OrderByDescending(line => line));
+            Assert.Equal(new[] { "explorer.exe " + LogFile, "explorer.exe /select," + LogFile }, File.ReadAllLines(record).OrderBy(line => line.Length));
         }
 
         [Fact]
@@ -172,5 +176,38 @@ namespace JoystickProgrammer.Tests
             Assert.StartsWith("RD,1,14 -> Value = ", reply);
             Assert.Equal("RD,1,14  >>  " + reply.Substring("RD,1,14 -> Value = ".Length), shown);
         }
+    }
+
+    /// <summary>
+    /// File > Exit ends the program that all other tests share, so it runs in a collection of its
+    /// own, ordered after the others; run alone, it starts the program first.
+    /// </summary>
+    [Collection("Exit")]
+    public class ExitTests
+    {
+        [Fact]
+        public void ExitClosesThePortAndEndsTheProgram()
+        {
+            using (Globals.MainWindow == null ? new ProgramFixture() : null)
+            {
+                Globals.InDeveloperMode = true;
+                LogTests.ClickMenu("menuHelpWatchLocalLog");
+                COMPort port = ProgramFixture.Ui(() => COMPorts.ActiveCOMPort);
+                Assert.True(port.IsOpen);
+
+                Globals.MainWindow.BeginInvoke((Action)(() => LogTests.ClickMenu("menuFileExit")));
+                ProgramFixture.Wait(() => Globals.MainWindow.IsDisposed, 20);
+                Assert.False(port.IsOpen);
+                Assert.True(Properties.Settings.Default.LogWatcherIsVisible);
+            }
+            Properties.Settings.Default.LogWatcherIsVisible = false;
+            Globals.InDeveloperMode = false;
+        }
+    }
+
+    public class ExitLast : ITestCollectionOrderer
+    {
+        public IEnumerable<ITestCollection> OrderTestCollections(IEnumerable<ITestCollection> collections) =>
+            collections.OrderBy(collection => collection.DisplayName == "Exit");
     }
 }
