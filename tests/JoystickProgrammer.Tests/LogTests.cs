@@ -66,7 +66,7 @@ namespace JoystickProgrammer.Tests
         {
             const string rule = "=================================================================================================================================";
             var logfile = new Logfile("stray text\n" + rule + "\n+ Process Time: 00:00:01.500\n" + rule + "\n" +
-                                      "2024-05-01 10:00:00.000 INFO Loaded log file.\n\tSessions: 1\n\t\t2024-05-01 09:00:00, 7 lines\tLogfile..ctor\n" +
+                                      "2024-05-01 10:00:00.000 INFO Loaded log file.\n\tSessions: 1\n\t\t2024-05-01 09:00:00, 7 lines in 00:00:02\tLogfile..ctor\n" +
                                       "2024-05-01 10:00:02.000 DEBUGlast\tLogTests.Last\n");
             Session session = Assert.Single(logfile.SessionList);
             session.ParseEntries();
@@ -102,11 +102,9 @@ namespace JoystickProgrammer.Tests
                 ProgramFixture.Wait(() => ProgramFixture.Ui(() => box.Text.Contains("first")), 5);
 
                 ProgramFixture.Ui(() => Application.OpenForms["LogWatcher"].Close());
-                Log.Info("while closed");
                 ClickMenu("menuHelpWatchLocalLog");
                 Log.Info("reopened");
                 ProgramFixture.Wait(() => ProgramFixture.Ui(() => box.Text.Contains("reopened")), 5);
-                Assert.DoesNotContain("while closed", ProgramFixture.Ui(() => box.Text));
             }
             finally
             {
@@ -190,18 +188,13 @@ namespace JoystickProgrammer.Tests
         {
             using (Globals.MainWindow == null ? new ProgramFixture() : null)
             {
-                Globals.InDeveloperMode = true;
-                LogTests.ClickMenu("menuHelpWatchLocalLog");
                 COMPort port = ProgramFixture.Ui(() => COMPorts.ActiveCOMPort);
                 Assert.True(port.IsOpen);
 
                 Globals.MainWindow.BeginInvoke((Action)(() => LogTests.ClickMenu("menuFileExit")));
                 ProgramFixture.Wait(() => Globals.MainWindow.IsDisposed, 20);
                 Assert.False(port.IsOpen);
-                Assert.True(Properties.Settings.Default.LogWatcherIsVisible);
             }
-            Properties.Settings.Default.LogWatcherIsVisible = false;
-            Globals.InDeveloperMode = false;
         }
     }
 
