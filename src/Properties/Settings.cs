@@ -80,6 +80,14 @@ namespace JoystickProgrammer.Properties
         [UserScopedSetting, DefaultSettingValue("True")]
         public bool LogWatcherFatal { get => (bool)this[nameof(LogWatcherFatal)]; set => this[nameof(LogWatcherFatal)] = value; }
 
+        /// <summary>
+        /// Where Help > Upload Log File posts the bug report (application scope, so the program's
+        /// .exe.config can point it elsewhere); by default the stand-in receiver
+        /// stubs/upload/receiver.py on this machine.
+        /// </summary>
+        [ApplicationScopedSetting, DefaultSettingValue("http://127.0.0.1:8765/upload")]
+        public string LogUploadAddress => (string)this[nameof(LogUploadAddress)];
+
         [UserScopedSetting, DefaultSettingValue("False")]
         public bool ParameterGridIsVisible { get => (bool)this[nameof(ParameterGridIsVisible)]; set => this[nameof(ParameterGridIsVisible)] = value; }
 
