@@ -27,7 +27,12 @@ namespace JoystickProgrammer.Tests
         private static ParameterGrid OpenGrid()
         {
             Click("menuViewParameters");
-            return ProgramFixture.Ui(() => (ParameterGrid)Application.OpenForms["ParameterGrid"]);
+            var grid = ProgramFixture.Ui(() => (ParameterGrid)Application.OpenForms["ParameterGrid"]);
+            // The list is rebuilt whenever a joystick is read; it is complete once the joystick's
+            // and the TIM's parameters are both in.
+            ProgramFixture.Wait(() => ProgramFixture.Ui(() => grid.Grid.Rows.Cast<DataGridViewRow>().Select(r => ((Parameter)r.DataBoundItem).Name).ToList())
+                .Intersect(new[] { "RRA", "EOCM_BOW_THR_CENTER" }).Count() == 2, 20);
+            return grid;
         }
 
         private static string Edit(ParameterGrid grid, string name, string text) => ProgramFixture.Ui(() =>
@@ -44,9 +49,6 @@ namespace JoystickProgrammer.Tests
         public void TheGridListsJoystickAndTimParametersAndAnEditReachesTheDevice()
         {
             var grid = OpenGrid();
-            var names = ProgramFixture.Ui(() => grid.Grid.Rows.Cast<DataGridViewRow>().Select(r => ((Parameter)r.DataBoundItem).Name).ToList());
-            Assert.Contains("RRA", names);
-            Assert.Contains("EOCM_BOW_THR_CENTER", names);
 
             Assert.Equal("150", Edit(grid, "RRA", "150"));
             Assert.Contains($"WR,{Globals.Joysticks.ActiveJoystickID},8,150 -> COMMAND PASSED!", _program.Device.Log);
