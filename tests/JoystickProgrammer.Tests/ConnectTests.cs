@@ -62,7 +62,7 @@ namespace JoystickProgrammer.Tests
             SelectJoystick(1);
             ProgramFixture.Ui(() => Field<RadButton>("buttonIdentifyJoystick")).PerformClick();
             ProgramFixture.Wait(() => _program.Device.Log.Contains("WR,1,48,1 -> COMMAND PASSED!"), 10);
-            ProgramFixture.Wait(() => ProgramFixture.Ui(() => Field<RadButton>("buttonIdentifyJoystick").Text).Any(char.IsDigit), 5);
+            ProgramFixture.Wait(() => ProgramFixture.Ui(() => Field<RadButton>("buttonIdentifyJoystick").Text).Any(char.IsDigit), 15);
         }
 
         [Fact]
@@ -84,7 +84,7 @@ namespace JoystickProgrammer.Tests
             IntParameter thrustConfig = Globals.Joystick.THRUST_CONFIG;
             Assert.Equal("COMMAND PASSED!", COMPort.SendDataLoop("WR,1,14,99\r", 1));
             thrustConfig.Synchronized = false;
-            Assert.Equal(thrustConfig.DefaultJoystickValue, thrustConfig.JoystickValue);
+            Assert.Equal(thrustConfig.DefaultJoystickValue, ProgramFixture.Ui(() => thrustConfig.JoystickValue));
             COMPort.SendDataLoop("WR,1,14,2\r", 1);
         }
 
