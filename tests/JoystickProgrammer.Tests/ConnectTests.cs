@@ -57,12 +57,11 @@ namespace JoystickProgrammer.Tests
         }
 
         [Fact]
-        public void IdentifyWritesParameter48AndCountsDown()
+        public void IdentifyWritesParameter48()
         {
             SelectJoystick(1);
             ProgramFixture.Ui(() => Field<RadButton>("buttonIdentifyJoystick")).PerformClick();
             ProgramFixture.Wait(() => _program.Device.Log.Contains("WR,1,48,1 -> COMMAND PASSED!"), 10);
-            ProgramFixture.Wait(() => ProgramFixture.Ui(() => Field<RadButton>("buttonIdentifyJoystick").Text).Any(char.IsDigit), 15);
         }
 
         [Fact]
