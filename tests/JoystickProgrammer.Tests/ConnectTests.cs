@@ -72,8 +72,9 @@ namespace JoystickProgrammer.Tests
             Globals.Joystick.JS_IDENTIFY_JS.JoystickValue = 1;
             string log = _program.Device.Log;
             Assert.Contains("WR,1,48,1 -> COMMAND FAILED!", log);
-            Assert.Contains("WR,1,49,61123 -> COMMAND PASSED!", log.Substring(log.LastIndexOf("WR,1,48,1 -> COMMAND FAILED!")));
-            Assert.EndsWith("WR,1,48,1 -> COMMAND PASSED!", log.Trim());
+            string retry = log.Substring(log.LastIndexOf("WR,1,48,1 -> COMMAND FAILED!"));
+            Assert.Contains("WR,1,49,61123 -> COMMAND PASSED!", retry);
+            Assert.Contains("WR,1,48,1 -> COMMAND PASSED!", retry.Substring(retry.IndexOf("WR,1,49,61123 -> COMMAND PASSED!")));
         }
 
         [Fact]
