@@ -188,8 +188,6 @@ namespace JoystickProgrammer.Forms
             labelWarning.Text = "Joystick is Read-Only.";
             labelWarning.Visible = false;
 
-            AutoScaleDimensions = new SizeF(6f, 13f);
-            AutoScaleMode = AutoScaleMode.Font;
             BackColor = Color.White;
             ClientSize = new Size(540, 600);
             Controls.Add(Grid);
