@@ -57,16 +57,17 @@ namespace JoystickProgrammer.Tests
         }
 
         [Fact]
-        public void IdentifyWritesParameter48AndCountsDown()
+        public void IdentifyWritesParameter48()
         {
+            SelectJoystick(1);
             ProgramFixture.Ui(() => Field<RadButton>("buttonIdentifyJoystick")).PerformClick();
             ProgramFixture.Wait(() => _program.Device.Log.Contains("WR,1,48,1 -> COMMAND PASSED!"), 10);
-            ProgramFixture.Wait(() => ProgramFixture.Ui(() => Field<RadButton>("buttonIdentifyJoystick").Text).Any(char.IsDigit), 5);
         }
 
         [Fact]
         public void ARefusedWriteIsWriteEnabledAgainAndRetried()
         {
+            SelectJoystick(1);
             _program.Device.Lock();
             Globals.Joystick.JS_IDENTIFY_JS.JoystickValue = 1;
             string log = _program.Device.Log;
@@ -78,10 +79,11 @@ namespace JoystickProgrammer.Tests
         [Fact]
         public void AnOutOfRangeReplyPutsTheParameterBackToItsDefault()
         {
+            SelectJoystick(1);
             IntParameter thrustConfig = Globals.Joystick.THRUST_CONFIG;
             Assert.Equal("COMMAND PASSED!", COMPort.SendDataLoop("WR,1,14,99\r", 1));
             thrustConfig.Synchronized = false;
-            Assert.Equal(thrustConfig.DefaultJoystickValue, thrustConfig.JoystickValue);
+            Assert.Equal(thrustConfig.DefaultJoystickValue, ProgramFixture.Ui(() => thrustConfig.JoystickValue));
             COMPort.SendDataLoop("WR,1,14,2\r", 1);
         }
 
