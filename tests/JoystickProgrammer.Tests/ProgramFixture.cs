@@ -1,6 +1,8 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using JoystickProgrammer;
@@ -17,17 +19,36 @@ namespace JoystickProgrammer.Tests
     public sealed class ProgramFixture : IDisposable
     {
         public const string Port = "/dev/ttyUSB-COM7";
+
+        /// <summary>
+        /// A listed port with nothing on it.
+        /// </summary>
+        public const string SilentPort = "/dev/ttyUSB-COM9";
+        private readonly Process _silent;
         public static readonly string Root = FindRoot();
         public Device Device { get; private set; }
         private readonly Thread _ui;
+        private readonly System.Threading.Timer _dismiss;
+
+        /// <summary>
+        /// The texts of the message boxes the program showed; each is closed at once, as a user
+        /// pressing OK would.
+        /// </summary>
+        public static readonly System.Collections.Concurrent.ConcurrentQueue<string> Messages = new System.Collections.Concurrent.ConcurrentQueue<string>();
 
         public ProgramFixture()
         {
+            // Each run starts from the default settings, whatever an earlier run saved.
+            Properties.Settings.Default.Reset();
             Device = Device.Start();
+            _silent = Process.Start(new ProcessStartInfo("python3", "-c \"import os,time; m,s=os.openpty(); os.path.lexists('" + SilentPort + "') and os.remove('" + SilentPort + "'); " +
+                "os.symlink(os.ttyname(s),'" + SilentPort + "'); print('ready',flush=True); time.sleep(3600)\"") { UseShellExecute = false, RedirectStandardOutput = true });
+            _silent.StandardOutput.ReadLine();
             _ui = new Thread(() => typeof(Globals).Assembly.EntryPoint.Invoke(null, null)) { IsBackground = true };
             _ui.SetApartmentState(ApartmentState.STA);
             _ui.Start();
             Wait(() => Globals.MainWindow != null && Globals.MainWindow.IsHandleCreated, 30);
+            _dismiss = new System.Threading.Timer(_ => Globals.MainWindow.BeginInvoke((Action)DismissMessageBoxes), null, 200, 200);
             Wait(() => Ui(() => Globals.Joysticks.HasActiveJoystick && Globals.Joystick.IsSynchronized && !Globals.State.SyncingJoystick), 60);
         }
 
@@ -54,9 +75,23 @@ namespace JoystickProgrammer.Tests
             }
         }
 
+        private static void DismissMessageBoxes()
+        {
+            foreach (System.Windows.Forms.Form form in Application.OpenForms.Cast<System.Windows.Forms.Form>().ToList())
+            {
+                if (form.GetType().Name != "MessageBoxForm") continue;
+                Messages.Enqueue(form.Text + ": " + string.Join(" ", form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(form))));
+                form.Close();
+            }
+        }
+
         public void Dispose()
         {
+            _dismiss.Dispose();
             Device.Dispose();
+            _silent.Kill();
+            File.Delete(SilentPort);
         }
 
         private static string FindRoot()
