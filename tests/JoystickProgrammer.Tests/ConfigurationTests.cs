@@ -23,11 +23,12 @@ namespace JoystickProgrammer.Tests
         /// <summary>
         /// Clicks the button on the owner and returns the window it opened.
         /// </summary>
-        private static System.Windows.Forms.Form Open(Control owner, string button, string window) => Ui(() =>
+        private static System.Windows.Forms.Form Open(Control owner, string button, string window)
         {
-            ((Button)owner.Controls.Find(button, true)[0]).PerformClick();
-            return Application.OpenForms[window];
-        });
+            Ui(() => ((Button)owner.Controls.Find(button, true)[0]).PerformClick());
+            Wait(() => Ui(() => Application.OpenForms[window] != null), 10);
+            return Ui(() => Application.OpenForms[window]);
+        }
 
         /// <summary>
         /// Changes one value in the window's grid, as the grid does, and clicks the button.
@@ -55,7 +56,7 @@ namespace JoystickProgrammer.Tests
             AssertWrote($"WR,{JS},57,1");
         }
 
-        [Fact(Skip = "fails now and then in the full run (a null window in the test's Change helper)")]
+        [Fact]
         public void DelayAlertSettingsSavesTheGearDelayAndCancelWritesNothing()
         {
             Change(Open(Globals.MainWindow, "buttonDelayAlertSettings", "DelayAlertSettings"), "ThrustEngageDelay", 400, "buttonCancel");
