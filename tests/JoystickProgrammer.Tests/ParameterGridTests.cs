@@ -65,7 +65,7 @@ namespace JoystickProgrammer.Tests
             ProgramFixture.Ui(() => grid.Close());
         }
 
-        [Fact(Skip = "fails in the full run")]
+        [Fact]
         public void TheGridReopensWhereItWasAfterExitOrRestart()
         {
             var grid = OpenGrid();
