@@ -72,6 +72,7 @@ namespace JoystickProgrammer.Forms
 
         protected override void Dispose(bool disposing)
         {
+            Globals.Joysticks.PropertyChanged -= JoysticksPropertyChanged_Received;
             if (disposing && (components != null))
             {
                 components.Dispose();

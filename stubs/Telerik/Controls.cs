@@ -326,8 +326,9 @@ namespace Telerik.WinControls.UI
             if (index < 0 || index >= Items.Count) return false;
             current = index;
             SuspendLayout();
-            Controls.Clear();
-            if (Items[index] is RadHostItem host) { host.HostedControl.Dock = DockStyle.Fill; Controls.Add(host.HostedControl); }
+            foreach (var item in Items)
+                if (item is RadHostItem hosted && !Controls.Contains(hosted.HostedControl)) { hosted.HostedControl.Dock = DockStyle.Fill; Controls.Add(hosted.HostedControl); }
+            if (Items[index] is RadHostItem host) host.HostedControl.BringToFront();
             ResumeLayout();
             return true;
         }

@@ -69,7 +69,7 @@ namespace JoystickProgrammer.Tests
             return gauge;
         }
 
-        [Fact(Skip = "fails in the full run: CalibrationGauge.SetCurrentStep activates a control that is not visible yet")]
+        [Fact]
         public void GaugeStepsTheAheadSpeedUpAndSavesIt()
         {
             var gauge = SaveGauge("buttonYAhead", 5);
@@ -80,7 +80,7 @@ namespace JoystickProgrammer.Tests
             Put(() => Joystick.YAHD_MAX, 760);
         }
 
-        [Fact(Skip = "fails in the full run: CalibrationGauge.SetCurrentStep activates a control that is not visible yet")]
+        [Fact]
         public void SlideGaugeClampsTheOpposingEngineAtZeroAndItsNeedleFollowsTheSave()
         {
             Put(() => Joystick.SFWD_AST_MAX, 15);
@@ -94,7 +94,7 @@ namespace JoystickProgrammer.Tests
             Put(() => Joystick.SFWD_AST_MAX, 60);
         }
 
-        [Fact(Skip = "fails in the full run: CalibrationGauge.SetCurrentStep activates a control that is not visible yet")]
+        [Fact]
         public void GaugeStepsStopAtTheEndsOfItsRange()
         {
             var gauge = Open<CalibrationGauge>("buttonZRotationMaxSpeed");
@@ -184,7 +184,7 @@ namespace JoystickProgrammer.Tests
             }
         }
 
-        [Fact(Skip = "fails in the full run: CalibrationGauge.SetCurrentStep activates a control that is not visible yet")]
+        [Fact]
         public void LoweringADiagonalSpeedPastTheSidewaysLimitWarnsAndCancelKeepsTheValue()
         {
             Put(() => Joystick.SFWD_AST_MAX, 150);
@@ -197,8 +197,8 @@ namespace JoystickProgrammer.Tests
                 Wait(() => Ui(() => Find<Button>(gauge, "buttonSave").Enabled), 5);
                 Globals.MainWindow.BeginInvoke(new Action(Find<Button>(gauge, "buttonSave").PerformClick));
                 // astern 30% + 5 = 35% reaches the sideways astern maximum of 32%
-                Wait(() => Ui(() => Application.OpenForms.Cast<System.Windows.Forms.Form>().Any(f => f.Text == "Warning")), 10);
-                Ui(() => Application.OpenForms.Cast<System.Windows.Forms.Form>().Single(f => f.Text == "Warning").DialogResult = DialogResult.Cancel);
+                // the fixture closes the warning box, which cancels it
+                Wait(() => ProgramFixture.Messages.Any(m => m.StartsWith("Warning:") && m.Contains("Set the diagonal value anyway?")), 10);
                 Wait(() => _fixture.Device.Log.Contains("WR,1,4,35 "), 10);
                 Assert.Equal(150, Ui(() => Joystick.SFWD_AST_MAX.JoystickValue));
                 Ui(gauge.Close);

@@ -25,6 +25,8 @@ namespace JoystickProgrammer.Tests
         /// </summary>
         private static System.Windows.Forms.Form Open(Control owner, string button, string window)
         {
+            // a message box left by a restart's connect keeps the button from taking the click
+            Wait(() => Ui(() => owner.Controls.Find(button, true)[0].CanSelect), 10);
             Ui(() => ((Button)owner.Controls.Find(button, true)[0]).PerformClick());
             Wait(() => Ui(() => Application.OpenForms[window] != null), 10);
             return Ui(() => Application.OpenForms[window]);

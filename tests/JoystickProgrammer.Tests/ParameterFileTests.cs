@@ -12,24 +12,19 @@ namespace JoystickProgrammer.Tests
     public class ParameterFileTests
     {
         private readonly ProgramFixture _program;
-        private static string _status = "";
-
-        static ParameterFileTests()
-        {
-            Globals.StatusChanged += (sender, status) => _status = status;
-        }
 
         public ParameterFileTests(ProgramFixture program)
         {
             _program = program;
-            _status = "";
         }
 
-        [Fact(Skip = "hangs in the full run")]
+        private static int JS => Globals.Joysticks.ActiveJoystickID;
+
+        [Fact]
         public void SaveThenOpenRoundTripsTheJoysticksValuesAndRecordsTheFile()
         {
-            string path = TempFile();
-            ProgramFixture.Ui(() => Globals.Joystick.RRA.JoystickValue = 130);
+            string path = TempFile(), today = DateTime.Now.ToString("yyyyMMdd");
+            int file = ProgramFixture.Ui(() => { Globals.Joystick.RRA.JoystickValue = 130; return Globals.Joystick.PARAM_FILE_ID_1.Value % 9999 + 1; });
             OpenActions(ParameterFileActions.OnVisibleAction.SaveFile);
             AnswerFileDialog(path);
             ProgramFixture.Wait(() => File.Exists(path) && Open<ParameterFileActions>() == null, 10);
@@ -41,20 +36,20 @@ namespace JoystickProgrammer.Tests
             Click<ParameterFileOpen>("buttonSave");
 
             string written = _program.Device.Log.Substring(log);
-            Assert.Contains("WR,1,8,130 ->", written);
-            Assert.Contains("WR,1,23,2 ->", written);
-            Assert.Contains($"WR,1,24,{DateTime.Now:yyyyMMdd} ->", written);
-            ProgramFixture.Wait(() => ProgramFixture.Ui(() => JoystickInfo().JoystickParameterFile) == $"#2 of {DateTime.Now:yyyyMMdd}", 10);
+            Assert.Contains($"WR,{JS},8,130 ->", written);
+            Assert.Contains($"WR,{JS},23,{file} ->", written);
+            Assert.Contains($"WR,{JS},24,{today} ->", written);
+            ProgramFixture.Wait(() => ProgramFixture.Ui(() => JoystickInfo().JoystickParameterFile) == $"#{file} of {today}", 10);
         }
 
         [Fact]
-        public void TransferReachesJoystick2()
+        public void TransferReachesTheOtherJoysticks()
         {
-            ProgramFixture.Ui(() => Globals.Joystick.RRA.JoystickValue = 140);
             int log = _program.Device.Log.Length;
+            int other = ProgramFixture.Ui(() => { Globals.Joystick.RRA.JoystickValue = 140; return Globals.Joysticks.ConnectedJoystickIDs.First(id => id != JS); });
             OpenActions(ParameterFileActions.OnVisibleAction.None);
             Click<ParameterFileActions>("buttonTransfer");
-            Assert.Contains("WR,2,8,140 ->", _program.Device.Log.Substring(log));
+            Assert.Contains($"WR,{other},8,140 ->", _program.Device.Log.Substring(log));
             ProgramFixture.Ui(() => Open<ParameterFileActions>().Close());
         }
 
@@ -72,9 +67,9 @@ namespace JoystickProgrammer.Tests
             }
         }
 
-        [Theory(Skip = "fails now and then in the full run: the test fixture may close the message box first")]
-        [InlineData("8,RRA,131", true, "checksum")]
-        [InlineData("8,RRA,5000", false, "out of range")]
+        [Theory]
+        [InlineData("8,RRA,131", true, "The checksum does not match")]
+        [InlineData("8,RRA,5000", false, "value 5000 is out of range")]
         public void ABadChecksumOrAnOutOfRangeValueIsReportedAndNotWritten(string edit, bool keepChecksum, string error)
         {
             string path = SavedFile(false);
@@ -82,13 +77,12 @@ namespace JoystickProgrammer.Tests
             File.WriteAllText(path, keepChecksum ? text : text.Substring(0, text.IndexOf("Checksum=")));
             int log = _program.Device.Log.Length;
             ProgramFixture.Ui(() => Drop(Globals.MainWindow, path));
-            ProgramFixture.Wait(() => _status.Contains(error), 10);
-            CloseMessageBox();
+            ProgramFixture.Wait(() => ProgramFixture.Messages.Any(m => m.Contains(Path.GetFileName(path)) && m.Contains(error)), 10);
             Assert.Null(Open<ParameterFileOpen>());
             Assert.DoesNotContain("WR,", _program.Device.Log.Substring(log));
         }
 
-        [Fact(Skip = "hangs in the full run")]
+        [Fact]
         public void AnEncryptedFileReadsBackTheSameValues()
         {
             var plain = Read(SavedFile(false));
@@ -98,7 +92,7 @@ namespace JoystickProgrammer.Tests
             Assert.Equal(plain.Select(e => e.Name + e.Value), encrypted.Select(e => e.Name + e.Value));
         }
 
-        [Fact(Skip = "hangs in the full run")]
+        [Fact]
         public void AReadOnlyJoystickRefusesOpenButStillAllowsSave()
         {
             string path = SavedFile(false), saved = TempFile();
@@ -111,8 +105,7 @@ namespace JoystickProgrammer.Tests
                 ProgramFixture.Wait(() => Open<ParameterFileOpen>() != null, 10);
                 Assert.Equal("Joystick is Read-Only.", ProgramFixture.Ui(() => Field(Open<ParameterFileOpen>(), "labelWarning").Text));
                 Click<ParameterFileOpen>("buttonSave");
-                ProgramFixture.Wait(() => _status.Contains("could not be written"), 10);
-                CloseMessageBox();
+                Assert.Contains(ProgramFixture.Messages, m => m.Contains($"could not be written") && m.Contains(Path.GetFileName(path)));
                 Assert.DoesNotContain("WR,", _program.Device.Log.Substring(log));
 
                 OpenActions(ParameterFileActions.OnVisibleAction.SaveFile);
@@ -148,8 +141,12 @@ namespace JoystickProgrammer.Tests
             return file;
         });
 
+        /// <summary>
+        /// Opens the window as the main window does, without waiting: its Shown event may open a
+        /// file dialog inside the call.
+        /// </summary>
         private static void OpenActions(ParameterFileActions.OnVisibleAction action) =>
-            ProgramFixture.Ui(() => Form.OpenWindow(new ParameterFileActions(action), Globals.MainWindow));
+            Globals.MainWindow.BeginInvoke((Action)(() => Form.OpenWindow(new ParameterFileActions(action), Globals.MainWindow)));
 
         private static T Open<T>() where T : System.Windows.Forms.Form =>
             ProgramFixture.Ui(() => Application.OpenForms.OfType<T>().FirstOrDefault());
@@ -157,6 +154,9 @@ namespace JoystickProgrammer.Tests
         private static Control Field(object form, string name) =>
             (Control)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
 
+        /// <summary>
+        /// Clicks and waits for the click to end; the fixture closes any message box it shows.
+        /// </summary>
         private static void Click<T>(string button) where T : System.Windows.Forms.Form
         {
             ProgramFixture.Wait(() => Open<T>() != null, 10);
@@ -179,16 +179,10 @@ namespace JoystickProgrammer.Tests
             ProgramFixture.Ui(() =>
             {
                 var dialog = OpenDialog("DialogForm");
-                var controls = dialog.Controls.Cast<Control>().ToList();
+                var controls = dialog.GetAllControls().ToList();
                 controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
                 controls.OfType<Button>().First(b => b.Text.Contains("Save") || b.Text.Contains("Open")).PerformClick();
             });
-        }
-
-        private static void CloseMessageBox()
-        {
-            ProgramFixture.Wait(() => OpenDialog("MessageBoxForm") != null, 10);
-            ProgramFixture.Ui(() => OpenDialog("MessageBoxForm").Close());
         }
 
         private static System.Windows.Forms.Form OpenDialog(string typeName) =>

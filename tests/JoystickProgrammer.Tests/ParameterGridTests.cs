@@ -45,7 +45,7 @@ namespace JoystickProgrammer.Tests
             return (string)cell.FormattedValue;
         });
 
-        [Fact(Skip = "fails in the full run: the grid's parameter list stays partly filled")]
+        [Fact]
         public void TheGridListsJoystickAndTimParametersAndAnEditReachesTheDevice()
         {
             var grid = OpenGrid();
@@ -55,7 +55,7 @@ namespace JoystickProgrammer.Tests
             ProgramFixture.Ui(() => grid.Close());
         }
 
-        [Fact(Skip = "fails in the full run: the grid's parameter list stays partly filled")]
+        [Fact]
         public void AnOutOfRangeEditIsRefusedAndNothingIsWritten()
         {
             var grid = OpenGrid();
