@@ -367,7 +367,7 @@ namespace JoystickProgrammer
                     }
                     else
                     {
-                        Log.Error($@"{ToLogString()} failed to change value to newValue. The {Owner.Type} says it's current value is {responseInt}");
+                        Log.Error($@"{ToLogString()} failed to change value to {newValue}. The {Owner.Type} says it's current value is {responseInt}");
                         MainWindow.DisplayMessageBoxError("Error",
                             $@"The {Owner.Type} responded that the write was successful, however verification of the change failed.{"\n"}{"\n"}Expected: {newValue}{"\n"}{Owner.Type}: {responseInt}");
                         return false;

@@ -373,8 +373,7 @@ namespace JoystickProgrammer
                 case ConstraintAction.Log: // Not used
                     return false;
                 case ConstraintAction.Block:
-                    // This reads ThisParameter's current value, not the rejected new one.
-                    var message = $"Cannot set {ThisParameter.Name} to {ThisParameter.JoystickValue}.";
+                    var message = $"Cannot set {ThisParameter.Name} to {NewJoystickValue}.";
                     message += "Constraint: " + ToString() + Environment.NewLine + Environment.NewLine;
                     message += "No changes have been made.";
 
@@ -464,10 +463,8 @@ namespace JoystickProgrammer
         /// </summary>
         private bool SatisfyCondition()
         {
-            // Warn reaches the end with no operator match writing anything, so it returns false
-            // and the set is aborted even after OK, unless Operator matches one of the cases
-            // below.
-            if (Action == ConstraintAction.Log || Action == ConstraintAction.None) { return true;}
+            // Warn allows the broken constraint once the user said OK, so it writes nothing here.
+            if (Action == ConstraintAction.Log || Action == ConstraintAction.None || Action == ConstraintAction.Warn) { return true;}
             if (Action == ConstraintAction.Block)                                  { return false; }
 
             var successful = false;

@@ -206,7 +206,7 @@ namespace JoystickProgrammer
                 case TimeType.Millisecond:
                     return $"{time.TotalMilliseconds:N0} ms";
                 case TimeType.Second:
-                    return $"{time.TotalSeconds:N0} s";
+                    return $"{time.TotalSeconds:#,0.#} s";
                 default:
                     // Hours are taken from TotalHours, so spans over a day show as 25:00:00 rather
                     // than wrapping.

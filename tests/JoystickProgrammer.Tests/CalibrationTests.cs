@@ -26,15 +26,20 @@ namespace JoystickProgrammer.Tests
         /// Clicks a calibration panel button as a user does, its page selected first, and returns
         /// the window it opened, or null when the click did nothing.
         /// </summary>
-        private static T Open<T>(string button) where T : System.Windows.Forms.Form => Ui(() =>
+        private static T Open<T>(string button) where T : System.Windows.Forms.Form
         {
-            var control = Globals.MainWindow.Controls.Find(button, true).Single();
-            var page = control.Parent;
-            while (!(page is RadPageViewPage)) page = page.Parent;
-            ((RadPageView)page.Parent).SelectedPage = (RadPageViewPage)page;
-            ((Button)control).PerformClick();
-            return Application.OpenForms.OfType<T>().SingleOrDefault();
-        });
+            // a message box left by a joystick selection keeps the main window from taking clicks
+            Wait(() => Ui(() => Globals.MainWindow.CanSelect), 10);
+            return Ui(() =>
+            {
+                var control = Globals.MainWindow.Controls.Find(button, true).Single();
+                var page = control.Parent;
+                while (!(page is RadPageViewPage)) page = page.Parent;
+                ((RadPageView)page.Parent).SelectedPage = (RadPageViewPage)page;
+                ((Button)control).PerformClick();
+                return Application.OpenForms.OfType<T>().SingleOrDefault();
+            });
+        }
 
         private static T Find<T>(Control form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
 
@@ -147,6 +152,27 @@ namespace JoystickProgrammer.Tests
             }
             finally
             {
+                Select(1);
+            }
+        }
+
+        [Fact]
+        public void OkOnAMinimumAboveMaximumWarningSetsOnlyTheMinimum()
+        {
+            Select(2);
+            try
+            {
+                int log = _fixture.Device.Log.Length;
+                ProgramFixture.Answer = DialogResult.OK;
+                Put(() => Joystick.PORT_XAHD_MIN, 700);
+                Assert.Contains(ProgramFixture.Messages, m => m.Contains("Are you sure you want to set") && m.Contains("PORT_XAHD_MIN to "));
+                Assert.Contains("WR,2,9,700 ->", _fixture.Device.Log.Substring(log));
+                Assert.DoesNotContain("WR,2,0,", _fixture.Device.Log.Substring(log));
+            }
+            finally
+            {
+                ProgramFixture.Answer = DialogResult.Cancel;
+                Put(() => Joystick.PORT_XAHD_MIN, 625);
                 Select(1);
             }
         }

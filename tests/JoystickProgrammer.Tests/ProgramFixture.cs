@@ -36,6 +36,9 @@ namespace JoystickProgrammer.Tests
         /// </summary>
         public static readonly System.Collections.Concurrent.ConcurrentQueue<string> Messages = new System.Collections.Concurrent.ConcurrentQueue<string>();
 
+        /// <summary>OK makes the closed message boxes answer OK instead of closing them.</summary>
+        public static DialogResult Answer = DialogResult.Cancel;
+
         public ProgramFixture()
         {
             // Each run starts from the default settings, whatever an earlier run saved.
@@ -82,7 +85,8 @@ namespace JoystickProgrammer.Tests
                 if (form.GetType().Name != "MessageBoxForm") continue;
                 Messages.Enqueue(form.Text + ": " + string.Join(" ", form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
                     .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(form))));
-                form.Close();
+                if (Answer != DialogResult.OK) form.Close();
+                else if (form.DialogResult == DialogResult.None) form.DialogResult = DialogResult.OK;
             }
         }
 
