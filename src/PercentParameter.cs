@@ -108,9 +108,7 @@ namespace JoystickProgrammer
             : base(owner, id, name, 0, 100, manufacturer, minJSPhase, minTIMPhase)
         {
             Format = DisplayFormat.Percent; // Default formatter
-            // Goes through the Value setter, so the initial value must pass CanSet and Set to take
-            // effect.
-            Value = DefaultJoystickValue = value; // set the default data value
+            LocalJoystickValue = DefaultJoystickValue = value; // set the default data value
         }
 
         #endregion

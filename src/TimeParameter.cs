@@ -156,9 +156,9 @@ namespace JoystickProgrammer
             Format = DisplayFormat.Time; // Default formatter
             TimeType = timeType; // Assign the stored time unit
             DisplayType = displayType; // Assign the display mode
-            // The default is written through JoystickValue, so construction calls Set on the
-            // device; TimeType must be assigned first because the conversion depends on it.
-            JoystickValue = DefaultJoystickValue = joystickValue; // Set the new joystick time value
+            // The default is set locally, not written to the device; TimeType must be assigned
+            // first because the conversion depends on it.
+            LocalJoystickValue = DefaultJoystickValue = joystickValue; // Set the new joystick time value
         }
 
         #endregion

@@ -134,8 +134,8 @@ namespace JoystickProgrammer {
             Min = min;
             Max = max;
 
-            // Set the value of this parameter to the value passed to the constructor.
-            Value = value;
+            // Set the value of this parameter to the value passed to the constructor, locally.
+            LocalJoystickValue = Convert.ToInt32(value);
             // Prepare for reset to defaults tool.
             DefaultJoystickValue = Convert.ToInt32(value);
         }
