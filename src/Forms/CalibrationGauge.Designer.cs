@@ -152,14 +152,14 @@ namespace JoystickProgrammer.Forms
             // buttonMinus
             // 
             this.buttonMinus.Name = "buttonMinus";
-            this.buttonMinus.Size = new System.Drawing.Size(70, 27);
+            this.buttonMinus.Size = new System.Drawing.Size(60, 27);
             this.buttonMinus.Text = "Slower";
             this.buttonMinus.Click += new System.EventHandler(this.repeatButtonMinus_Click);
             // 
             // buttonPlus
             // 
             this.buttonPlus.Name = "buttonPlus";
-            this.buttonPlus.Size = new System.Drawing.Size(70, 27);
+            this.buttonPlus.Size = new System.Drawing.Size(60, 27);
             this.buttonPlus.Text = "Faster";
             this.buttonPlus.Click += new System.EventHandler(this.repeatButtonPlus_Click);
             // 
@@ -167,14 +167,14 @@ namespace JoystickProgrammer.Forms
             // 
             this.buttonSave.Enabled = false;
             this.buttonSave.Name = "buttonSave";
-            this.buttonSave.Size = new System.Drawing.Size(70, 27);
+            this.buttonSave.Size = new System.Drawing.Size(60, 27);
             this.buttonSave.Text = "&Save";
             this.buttonSave.Click += new System.EventHandler(this.buttonSave_Click);
             // 
             // buttonCancel
             // 
             this.buttonCancel.Name = "buttonCancel";
-            this.buttonCancel.Size = new System.Drawing.Size(70, 27);
+            this.buttonCancel.Size = new System.Drawing.Size(60, 27);
             this.buttonCancel.Text = "&Cancel";
             this.buttonCancel.Click += new System.EventHandler(this.buttonCancel_Click);
             // 

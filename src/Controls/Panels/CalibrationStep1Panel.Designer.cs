@@ -129,7 +129,7 @@ namespace JoystickProgrammer.Controls.Panels
             this.panelBottom.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 60F));
             this.panelBottom.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 60F));
             this.panelBottom.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 60F));
-            this.panelBottom.Controls.Add(this.buttonHelp, 0, 1);
+            this.panelBottom.Controls.Add(this.buttonHelp, 1, 1);
             this.panelBottom.Controls.Add(this._question, 0, 0);
             this.panelBottom.Controls.Add(this.buttonYes, 2, 1);
             this.panelBottom.Controls.Add(this.buttonNo, 3, 1);
