@@ -44,7 +44,7 @@ namespace JoystickProgrammer
         public static string ToMessageBoxDefinition(string term, string definition) =>
             "   " + term + (definition.Length > 0 ? ": " + definition : string.Empty) + Environment.NewLine;
 
-        public static string ToMessageBoxItalicText(string text) => text;
+        public static string ToMessageBoxItalicText(string text) => text + Environment.NewLine;
 
         public static string ToMessageBoxText(string text) => text + Environment.NewLine;
 
