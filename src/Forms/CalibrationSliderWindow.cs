@@ -30,7 +30,7 @@ namespace JoystickProgrammer.Forms
 
             var picWarning = new PictureBox { Name = "picWarning", Dock = DockStyle.Fill, Image = Properties.Resources.warning, SizeMode = PictureBoxSizeMode.Zoom, Visible = false };
             var labelWarning = new RadLabel { Name = "labelWarning", AutoSize = false, Dock = DockStyle.Fill, Font = new Font("Arial", 10F, FontStyle.Bold), Visible = false };
-            var buttonBar = new FlowLayoutPanel { AutoSize = true, FlowDirection = FlowDirection.RightToLeft };
+            var buttonBar = new FlowLayoutPanel { AutoSize = true, FlowDirection = FlowDirection.RightToLeft, WrapContents = false };
             var buttonSave = new RadButton { Name = "buttonSave", Text = "&Save", Size = new Size(70, 27) };
             var buttonCancel = new RadButton { Name = "buttonCancel", Text = "&Cancel", Size = new Size(70, 27) };
             buttonSave.Click += buttonSave_Click;
