@@ -150,9 +150,12 @@ namespace Telerik.WinControls.UI
 
     public class CommandBarTextBox : RadCommandBarBaseItem
     {
-        public CommandBarTextBox() : base(new ToolStripTextBox()) { }
+        public CommandBarTextBox() : base(new SizedTextBox()) { }
         public string NullText;
         public event KeyEventHandler KeyUp { add => ((ToolStripTextBox)Tool).KeyUp += value; remove => ((ToolStripTextBox)Tool).KeyUp -= value; }
         public event EventHandler TextChanged { add => Tool.TextChanged += value; remove => Tool.TextChanged -= value; }
+
+        // Mono's tool strip lays a text box out at its preferred width, which Mono gives as 0.
+        sealed class SizedTextBox : ToolStripTextBox { public override Size GetPreferredSize(Size constrainingSize) => Size; }
     }
 }
