@@ -41,6 +41,10 @@ namespace JoystickProgrammer.Forms
         /// a different search match, (3) the selected search result will change to yellow permanently
         /// </remarks>
         private Color _selectedMatchOriginalColor;
+        /// <summary>
+        /// Length of the highlighted hit, so textBoxSearch_TextChanged can give its colour back.
+        /// </summary>
+        private int _selectedMatchLength;
 
         /// <summary>
         /// True represents the forms visibility, note: when false the forms visibility = true = ShowInTaskbar
@@ -252,7 +256,9 @@ namespace JoystickProgrammer.Forms
 
         private void LogWatcher_Load(object sender, EventArgs e)
         {
-            if (Globals.IsTorlalorServiceTech)
+            // Mono raises Load again whenever ShowInTaskbar recreates the handle; while watching
+            // is being stopped, that must not start it again.
+            if (Globals.IsTorlalorServiceTech || RecreatingHandle && !_watching)
                 return;
             StartWatching();
             Properties.Settings.Default.LogWatcherIsVisible = true;
@@ -408,12 +414,20 @@ namespace JoystickProgrammer.Forms
                 // Ensure it is in view
                 log.ScrollToCaret();
             }
+            _selectedMatchLength = textBoxSearch.Text.Length;
             // Shows, for example, "[ 2 / 3 ]" for the second of three matches.
             labelSearchMatchCount.Text = string.Format("[ {0} / {1} ]", _selectedMatch + 1, _matches.Count);
         }
 
         private void textBoxSearch_TextChanged(object sender, EventArgs e)
         {
+            // The highlighted hit's text was painted white and only the background is reset below,
+            // so its own colour is given back first.
+            if (_selectedMatch != -1)
+            {
+                log.Select(_matches[_selectedMatch], _selectedMatchLength);
+                log.SelectionColor = _selectedMatchOriginalColor;
+            }
             // Any edit drops the selection so the next Return starts from a new first match.
             _matches.Clear();
             _selectedMatch = -1;
@@ -688,8 +702,6 @@ namespace JoystickProgrammer.Forms
             // 
             // LogWatcher
             // 
-            this.AutoScaleDimensions = new SizeF(6F, 13F);
-            this.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = Color.White;
             this.ClientSize = new Size(573, 483);
             this.Controls.Add(this.log);
