@@ -98,10 +98,10 @@ namespace JoystickProgrammer.Libraries
             Level = Logging.ParseLogLevel(parts[0]);
             // Parse the sender
             entry = parts[1];
-            // An optional 2-character numeric sender follows: 0 is TIM, a positive value is a
-            // Joystick, a negative value is ConfigTool. A non-number leaves Sender unchanged, but
-            // the two characters are still removed.
-            if (char.IsDigit(entry[0])) {
+            // An optional 2-character numeric sender follows, space-padded like " 0": 0 is TIM, a
+            // positive value is a Joystick, a negative value is ConfigTool. A non-number leaves
+            // Sender unchanged, but the two characters are still removed.
+            if (char.IsDigit(entry.TrimStart()[0])) {
                 parts = StringUtilities.SplitAtChar(entry, 2);
                 if (int.TryParse(parts[0], out var sender)) {
                     if (sender == 0) {
