@@ -89,16 +89,19 @@ namespace JoystickProgrammer.Tests
         }
 
         [Fact]
-        public void APortWithNoDeviceGivesTheNoJoysticksStateAndAbsentJoysticksAreSkippedQuickly()
+        public void APortWithNoDeviceGivesTheNoJoysticksStateAndAbsentJoysticksAreSkippedQuicklyAndTheReconnectWritesNoDefaults()
         {
             Click("comboBoxComPorts", ProgramFixture.SilentPort);
             ProgramFixture.Wait(() => ProgramFixture.Ui(() => ((Forms.MainWindow)Globals.MainWindow).labelCOMPortStatus.Text).Contains("No joysticks found on " + ProgramFixture.SilentPort), 30);
 
             var watch = Stopwatch.StartNew();
+            int log = _program.Device.Log.Length;
             Click("comboBoxComPorts", ProgramFixture.Port);
             ProgramFixture.Wait(() => Globals.Joysticks.HasActiveJoystick && Globals.Joystick.IsSynchronized && !Globals.State.SyncingJoystick, 60);
             Assert.Equal(new[] { "1", "2" }, Items("comboBoxJoystickIDs"));
             Assert.True(watch.Elapsed.TotalSeconds < 30, "Search took " + watch.Elapsed);
+            // the v3 joystick's new object keeps its defaults to itself (GEAR_DEL is a time parameter)
+            Assert.DoesNotContain("WR,2,12,", _program.Device.Log.Substring(log));
         }
     }
 }
