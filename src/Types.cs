@@ -134,10 +134,10 @@ namespace JoystickProgrammer {
             Min = min;
             Max = max;
 
-            // Set the value of this parameter to the value passed to the constructor, locally.
-            LocalJoystickValue = Convert.ToInt32(value);
             // Prepare for reset to defaults tool.
             DefaultJoystickValue = Convert.ToInt32(value);
+            // Set the value of this parameter to the value passed to the constructor, locally.
+            LocalJoystickValue = DefaultJoystickValue;
         }
         
         // Override the ToString() method.
