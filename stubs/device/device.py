@@ -9,7 +9,8 @@ Commands end in \\r (a \\n is taken too); each gets one reply line ending in \\n
   WR,dev,param,value[,6]    -> COMMAND PASSED! once the device is write-enabled, else COMMAND FAILED!
   WR to the key parameter (TIM 1099, joystick 49, bridge 0): the right key write-enables the device
   (COMMAND PASSED!), a wrong one locks it (COMMAND FAILED!).
-  absent device -> COMMAND FAILED TO SEND!; unknown parameter, read-only parameter written, or
+  absent device -> COMMAND FAILED TO SEND!, but a read of device 17 with no bridge -> Value = -1 (the
+  TIM's "no bridge on the network", TIM.cs BridgeConfiguration); unknown parameter, read-only parameter written, or
   malformed command -> INVALID COMMAND!
 Bridge commands carry a trailing ",6" field (TIM.cs, Parameter.cs), other devices none.
 v3 boards: WR,n,71,i (i = 1..count) makes board n pass commands on to inactive unit i behind it
@@ -88,7 +89,7 @@ def answer(devices, line):
     except (IndexError, ValueError):
         return "INVALID COMMAND!"
     if dev not in devices:
-        return "COMMAND FAILED TO SEND!"
+        return "Value = -1" if dev == 17 and action == "RD" else "COMMAND FAILED TO SEND!"
     if dev == 17:  # bridge commands end in ",6"
         if not nums or nums.pop() != 6:
             return "INVALID COMMAND!"

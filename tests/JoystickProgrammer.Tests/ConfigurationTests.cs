@@ -105,7 +105,12 @@ namespace JoystickProgrammer.Tests
                 Ui(() => Application.OpenForms["SystemConfiguration"].Close());
                 AssertWrote("WR,17,3,141,6");
             }
-            finally { Reconnect(); }
+            finally
+            {
+                // The program keeps a found bridge until it restarts; forget it, as Refresh does.
+                Ui(() => typeof(JoystickProgrammer.Devices.TIM).GetProperty("HandlesBridgeConfiguration").SetValue(Globals.TIM, false));
+                Reconnect();
+            }
         }
 
         [Fact]

@@ -54,6 +54,8 @@ namespace JoystickProgrammer.Tests
             Assert.Equal(2, Globals.Joystick.EngineCount);
             Assert.Equal(2, Globals.Joystick.ThrusterCount);
             SelectJoystick(1);
+            // With no bridge the TIM answers -1: neither the connect nor a selection shows a bridge error.
+            Assert.DoesNotContain(ProgramFixture.Messages, m => m.Contains("Bridge Device"));
         }
 
         [Fact]
