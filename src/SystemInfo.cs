@@ -194,9 +194,8 @@ namespace JoystickProgrammer
                 BridgeWriteEnabled =
                     "n/a";
 
-            // Returns before RaisePropertyChanged, so listeners are not told when the port goes
-            // inactive.
-            if (!COM.COMPorts.HasActiveCOMPort) return;
+            // Listeners are told of the n/a values when the port goes inactive.
+            if (!COM.COMPorts.HasActiveCOMPort) { RaisePropertyChanged(); return; }
 
             // EOCM
             switch (TIM.Manufacturer)

@@ -45,6 +45,7 @@ namespace JoystickProgrammer {
             // tally stays on screen.
             if(!COMPorts.HasActiveCOMPort || !Globals.Joysticks.HasActiveJoystick)
                 Versions.Clear();
+            RaisePropertyChanged();
         }
 
         /// <summary>
@@ -117,6 +118,7 @@ namespace JoystickProgrammer {
                     // Total equals the sum of the version counts; with no joysticks only the "
                     // Total" row remains, showing 0.
                     Versions.Add(new PropertyStoreItem(typeof(int), " Total", count, string.Empty, string.Empty, true));
+                    RaisePropertyChanged();
 
                     // Switches the main window to the joystick tab after each completed search.
                     _mainWindow.ActiveTab = InfoContainerTab.Joysticks;

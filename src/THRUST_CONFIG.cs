@@ -51,10 +51,9 @@ namespace JoystickProgrammer
             }
             set
             {
-                // The setter compares against the last code it stored, not against the getter. If
-                // the properties were changed one by one, setting that same code again does
-                // nothing.
-                if (_value == value) return;
+                // The setter compares against the code the properties give now, so a code set
+                // again after the properties were changed one by one still applies.
+                if (Value == value) return;
                 _value = value;
                 switch (value)
                 {
@@ -176,15 +175,14 @@ namespace JoystickProgrammer
             }
         }
 
-        public THRUST_CONFIG(PropertyChangedEventHandler SubscribeToPropertyChangedHandler = null)
+        public THRUST_CONFIG(INotifyPropertyChanged SubscribeToPropertyChangedHandler = null)
         {
             // Starts at code 2: two engines, two thrusters, not proportional, Type1.
             Value = 2;
 
-            // The handler is a delegate passed by value, so the += only changes this local copy
-            // and no event source gets a subscription.
+            // The source, such as Globals.Joysticks, passes on each joystick's THRUST_CONFIG change.
             if (SubscribeToPropertyChangedHandler != null)
-                SubscribeToPropertyChangedHandler += JoysticksPropertyChanged_Received;
+                SubscribeToPropertyChangedHandler.PropertyChanged += JoysticksPropertyChanged_Received;
         }
 
         private void JoysticksPropertyChanged_Received(object sender, PropertyChangedEventArgs e)

@@ -104,12 +104,10 @@ namespace JoystickProgrammer
         {
             protected set
             {
-                if (_joystickValue == value)
+                if (_joystickValue == value && !IsVolatile)
                     return; // Value same, skip!
 
-                // Unlike the other parameter types, a volatile time parameter ignores local
-                // updates entirely.
-                if (IsValidValue(value) && !IsVolatile)
+                if (IsValidValue(value))
                 {
                     _joystickValue = value;
                     _value = GetTimeSpanFromValue(value);

@@ -36,8 +36,8 @@ namespace JoystickProgrammer
             {
                 if (_value.Equals(value)) return;
                 // The cast truncates rather than rounds, so 1.239 becomes 123 and reads back as
-                // 1.23.
-                var joyVal = (int)(value * 100);
+                // 1.23. Going through decimal keeps 1.15 at 115 where the double gives 114.99...
+                var joyVal = (int)((decimal)value * 100);
                 // Out-of-range or disabled values are dropped silently with no notification.
                 if (!Enabled || !IsWithinRange(joyVal))
                     return;

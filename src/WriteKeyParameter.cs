@@ -101,9 +101,9 @@ namespace JoystickProgrammer
             IsVolatile = true;
             Format = DisplayFormat.None;
             IsReadable = false; // This parameter is never read (just written)
-            // Sets the cache directly rather than through a setter, so Min and Max, assigned
+            // Sets the caches directly rather than through a setter, so Min and Max, assigned
             // below, play no part in the default.
-            _joystickValue = DefaultJoystickValue = joystickValue;
+            _value = _joystickValue = DefaultJoystickValue = joystickValue;
             Min = 10000; // Default
             Max = 99999; // Default
         }

@@ -350,9 +350,10 @@ namespace JoystickProgrammer.COM
                 Log.Error(ex, " C " + Name + " Close General Error");
                 return;
             }
-            // State is set directly, so no event is raised and the cached network test result is
-            // not cleared.
+            // State is set directly, so no event is raised; the cached network test result is
+            // cleared for whatever device is attached when the port opens again.
             State = COMPortState.Closed;
+            _hasNetworkedDevices = null;
 
             // Prime for possible new TIM detection
             Globals.TIM.Reset();
@@ -388,17 +389,19 @@ namespace JoystickProgrammer.COM
                 catch (InvalidOperationException ex)
                 {
                     // This happens when the cable is disconnected and the port is closed.
-                    if (ex.Message == "The port is closed.")
+                    if (!_serialPort.IsOpen)
                     {
-                        // The message is matched by its exact text, so any other
-                        // InvalidOperationException is ignored and an empty reply is returned.
+                        // The port's own state is checked, as the message text depends on the
+                        // framework's language; any other InvalidOperationException is logged below.
                         Globals.COMPorts.Reset();
                         ((MainWindow)Globals.MainWindow).ResetCOMPort();
                         MainWindow.DisplayMessageBoxError("Communication Error", 
                             "The COM port has been closed.\n\nPlease re-connect the cable and try again.");
                         Log.Error(" C The COM port has been closed. Was the cord was accidentally disconnected?");
                         Logging.LogException(ex);
-                    }                    
+                    }
+                    else
+                        Log.Error(ex, targetID + " Request resulted in an exception");
                 }
                 catch (TimeoutException)
                 {

@@ -69,6 +69,7 @@ namespace JoystickProgrammer.COM
     public COMPorts()
     {
       _comStateChangedListener = new List<EventHandler<COMPortStateChangedEventArgs>>();
+      _dummy.COMPortStateChanged += OnCOMPortStateChanged;
       // Static members such as Count read COMPortsList, which only gets a value here, so one
       // instance must exist first.
       Reset();
@@ -123,6 +124,8 @@ namespace JoystickProgrammer.COM
       if (COMPortsList != null && COMPortsList.Count > 0)
       {
         Dispose();
+        // Dispose also unsubscribed the null-object port, which reports a failed detection.
+        _dummy.COMPortStateChanged += OnCOMPortStateChanged;
       }
 
       COMPortsList = new List<COMPort>();

@@ -371,8 +371,8 @@ namespace JoystickProgrammer.Devices
                var mainWindow = Globals.MainWindow as MainWindow;
                parameterCount = syncParameters.Count;
                // Each step's share of the bar is counted over the filtered list, not over every
-               // parameter of both devices.
-               var increment = 100d / parameterCount;
+               // parameter of both devices; an empty list puts the bar at 100 at once.
+               var increment = parameterCount == 0 ? 100d : 100d / parameterCount;
                // start is normally 0 and only absorbs the rounding gap between increment * count
                // and 100, so the last step, start + round(increment * count), lands on exactly
                // 100. With 7 parameters the increment is about 14.29 and the bar shows 14, 29, 43

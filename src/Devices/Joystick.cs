@@ -501,6 +501,7 @@ namespace JoystickProgrammer.Devices
                 if (joystick.WriteEnabledState != WriteEnabledState.WriteEnabled)
                 {
                     MainWindow.DisplayMessageBoxError("Transfer Failed", $"Joystick ID #{joystickID} is Read-Only.");
+                    Globals.State.TransferringParameters = false;
                     return false;
                 }
 

@@ -197,8 +197,9 @@ namespace JoystickProgrammer.Devices
                 // then sees a connected joystick whose ID already equals ActiveJoystickID, so it
                 // does not set this property again.
                 _activeJoystickID = value;
-                ActiveJoystick.State = DeviceState.Connected;
-                if (ActiveJoystick.WriteEnabledState != WriteEnabledState.WriteEnabled)
+                // ID 0 leaves the placeholder joystick as it is.
+                if (HasActiveJoystick) ActiveJoystick.State = DeviceState.Connected;
+                if (HasActiveJoystick && ActiveJoystick.WriteEnabledState != WriteEnabledState.WriteEnabled)
                 {
                     // A joystick that is not yet write enabled is reinitialized each time it
                     // becomes active.

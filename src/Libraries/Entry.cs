@@ -157,14 +157,14 @@ namespace JoystickProgrammer.Libraries
                     SourceCodeFile = fileLocation;
                     return;
                 }
-                string[] parts = fileLocation.Split(':');
+                // The line number follows the last colon, so a drive letter's colon stays in the file.
+                int colon = fileLocation.LastIndexOf(':');
+                string[] parts = { fileLocation.Substring(0, colon), fileLocation.Substring(colon + 1) };
                 if (parts.Length == 0) {
                     Log.Warn("Unable to parse file location: '" + fileLocation + "'");
                     return;
                 }
                 SourceCodeFile = parts[0];
-                // Paths with a drive colon give more than two parts: the file keeps only the drive
-                // letter, and parts[1] is tried as the line number.
                 if (parts.Length != 2) {
                     Log.Error($"Unknown log file location format. Number of parts={parts.Length}, fileLocation='{fileLocation}'", parts.Length, fileLocation);
                     IsValid = false;

@@ -98,9 +98,8 @@ namespace JoystickProgrammer.Libraries
                 index.Parse();
                 _started = index.Date;
             }
-            // With a single entry, _ended stays at its default, so Duration is measured from
-            // DateTime.MinValue.
-            if (Entries > 1)
+            // With a single entry, it is both the first and the last, so Duration is zero.
+            if (Entries > 0)
             {
                 index = EntryList[Entries-1];
                 index.Parse();

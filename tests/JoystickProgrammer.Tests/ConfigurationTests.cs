@@ -133,10 +133,23 @@ namespace JoystickProgrammer.Tests
         }
 
         [Fact]
-        public void THRUST_CONFIGDecodesAndEncodesEachOfItsEightCodes()
+        public void THRUST_CONFIGDecodesAndEncodesEachOfItsEightCodesAndFollowsTheJoysticks()
         {
             foreach (int code in Enumerable.Range(1, 8))
                 Assert.Equal(code, new THRUST_CONFIG { Value = code }.Value);
+
+            // a code set again after one property changed applies again
+            var config = new THRUST_CONFIG { Value = 2, EngineCount = 1 };
+            config.Value = 2;
+            Assert.Equal(2, config.EngineCount);
+
+            var followed = new THRUST_CONFIG(Globals.Joysticks);
+            try
+            {
+                Ui(() => Globals.Joystick.THRUST_CONFIG.JoystickValue = 5);
+                Assert.Equal(5, followed.Value);
+            }
+            finally { Ui(() => Globals.Joystick.THRUST_CONFIG.JoystickValue = 2); }
         }
 
         /// <summary>

@@ -91,6 +91,28 @@ namespace JoystickProgrammer.Tests
         }
 
         [Fact]
+        public void AVolatileTimeParameterTakesTheValueReadBackFromTheDevice()
+        {
+            SelectJoystick(1);
+            TimeParameter gearDelay = Globals.Joystick.GEAR_DEL;
+            int before = ProgramFixture.Ui(() => gearDelay.JoystickValue);
+            gearDelay.IsVolatile = true;
+            try
+            {
+                COMPort.SendDataLoop($"WR,1,12,{before + 50}\r", 1);
+                gearDelay.Synchronized = false;
+                Assert.Equal(System.TimeSpan.FromMilliseconds(before + 50), ProgramFixture.Ui(() => gearDelay.Value));
+            }
+            finally
+            {
+                gearDelay.IsVolatile = false;
+                COMPort.SendDataLoop($"WR,1,12,{before}\r", 1);
+                gearDelay.Synchronized = false;
+                ProgramFixture.Ui(() => gearDelay.JoystickValue);
+            }
+        }
+
+        [Fact]
         public void APortWithNoDeviceGivesTheNoJoysticksStateAndAbsentJoysticksAreSkippedQuicklyAndTheReconnectWritesNoDefaults()
         {
             Click("comboBoxComPorts", ProgramFixture.SilentPort);

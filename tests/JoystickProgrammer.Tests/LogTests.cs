@@ -74,6 +74,12 @@ namespace JoystickProgrammer.Tests
             Assert.Equal(TimeSpan.FromSeconds(1.5), session.RunTime);
             Assert.Equal("00:00:02", session.Duration);
             Assert.Equal(new[] { "Loaded log file.\nSessions: 1", "last" }, new[] { session.EntryList[0].Message, session.EntryList.Last().Message });
+
+            // a session of one entry lasts no time, and a Windows caller path keeps its drive
+            session = new Logfile(rule + "\n+ Process Time: 00:00:01.500\n" + rule + "\n2024-05-01 10:00:00.000 INFO only\tLogTests.Only(C:\\src\\LogTests.cs:42)\n").SessionList[0];
+            session.ParseEntries();
+            Assert.Equal("00:00:00", session.Duration);
+            Assert.Equal(("C:\\src\\LogTests.cs", 42), (session.EntryList[0].SourceCodeFile, session.EntryList[0].SourceCodeLineNumber));
         }
 
         [Fact]

@@ -50,6 +50,21 @@ namespace JoystickProgrammer.Tests
             OpenActions(ParameterFileActions.OnVisibleAction.None);
             Click<ParameterFileActions>("buttonTransfer");
             Assert.Contains($"WR,{other},8,140 ->", _program.Device.Log.Substring(log));
+
+            // read-only targets fail the transfer, and the program is ready again afterwards
+            var state = typeof(Devices.Device).GetProperty("WriteEnabledState");
+            var others = ProgramFixture.Ui(() => Globals.Joysticks.ConnectedJoysticks.Where(joystick => joystick.ID != JS).ToList());
+            ProgramFixture.Ui(() => others.ForEach(joystick => state.SetValue(joystick, WriteEnabledState.ReadOnly)));
+            try
+            {
+                Click<ParameterFileActions>("buttonTransfer");
+                Assert.Contains(ProgramFixture.Messages, m => m.Contains($"Joystick ID #{other} is Read-Only."));
+                Assert.True(Globals.State.Ready);
+            }
+            finally
+            {
+                ProgramFixture.Ui(() => others.ForEach(joystick => state.SetValue(joystick, WriteEnabledState.WriteEnabled)));
+            }
             ProgramFixture.Ui(() => Open<ParameterFileActions>().Close());
         }
 
