@@ -386,9 +386,9 @@ namespace JoystickProgrammer
             if (Globals.UseRadMessageBox)
             {
                 RadMessageBox.SetThemeName("Windows8");
-                // The handler is attached each time help is shown, and Instance is a shared
-                // message box. Instance_Shown relies on the stored size to make every later box
-                // match the first one.
+                // Instance is a shared message box, so the handler is attached once. Instance_Shown
+                // relies on the stored size to make every later box match the first one.
+                RadMessageBox.Instance.Shown -= Instance_Shown;
                 RadMessageBox.Instance.Shown += Instance_Shown;
                 RadMessageBox.Instance.Scale(new SizeF());
                 RadMessageBox.Show(owner, messageText, owner.Text + " Help", MessageBoxButtons.OK, RadMessageIcon.Question);

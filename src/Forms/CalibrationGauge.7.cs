@@ -12,6 +12,8 @@ namespace JoystickProgrammer.Forms
     {
         private async void GaugeChangedAsync()
         {
+            // The values are read here, on the UI thread, in the order the changes came.
+            float gaugeValue = gauge.Value, needleValue = currentNeedle.Value;
             await Task.Run(new Action(() =>
             {
                 // These defaults are the "no change" state: the label is hidden, the label text is
@@ -24,17 +26,17 @@ namespace JoystickProgrammer.Forms
 
                 // The defaults are overwritten only when the proposed value differs from the
                 // current needle.
-                if (!gauge.Value.Equals(currentNeedle.Value))
+                if (!gaugeValue.Equals(needleValue))
                 {
                     gaugeLabelVisibility = ElementVisibility.Visible;
-                    gaugeLabelText = $"{gauge.Value}%";
+                    gaugeLabelText = $"{gaugeValue}%";
                     // Equal values never reach this point, so one of the two colours is always
                     // chosen. For example, 60 against 50 shows "60%" in green.
-                    if (gauge.Value > currentNeedle.Value)
+                    if (gaugeValue > needleValue)
                     {
                         gaugeLabelColor = Color.DarkGreen;
                     }
-                    else if (gauge.Value < currentNeedle.Value)
+                    else if (gaugeValue < needleValue)
                     {
                         gaugeLabelColor = Color.Maroon;
                     }
@@ -43,9 +45,11 @@ namespace JoystickProgrammer.Forms
                 }
 
                 // The task runs on a thread-pool thread, so all control updates are marshalled
-                // back to the UI thread through this call.
+                // back to the UI thread through this call; a task that a newer change overtook
+                // leaves them to that change's task.
                 InvokeHandler.InvokeIfRequired(gauge, (o) =>
                 {
+                    if (!gauge.Value.Equals(gaugeValue)) return;
                     gaugeLabel.Visibility = gaugeLabelVisibility;
                     gaugeLabel.LabelText = gaugeLabelText;
                     gaugeLabel.ForeColor = gaugeLabelColor;

@@ -264,7 +264,7 @@ namespace JoystickProgrammer.Forms
             // 
             // buttonHelp
             // 
-            this.buttonHelp.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.buttonHelp.DialogResult = System.Windows.Forms.DialogResult.None;
             this.buttonHelp.Font = new System.Drawing.Font("Arial", 11F);
             this.buttonHelp.Location = new System.Drawing.Point(14, 6);
             this.buttonHelp.Margin = new System.Windows.Forms.Padding(3, 3, 6, 3);

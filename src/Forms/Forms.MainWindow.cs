@@ -728,9 +728,9 @@ namespace JoystickProgrammer.Forms
                             }
                         }
 
-                        // If nothing matched, the first dropdown item is clicked. The "as" cast
-                        // with "?." means an empty dropdown or a non-menu item does nothing here.
-                        if (!foundLastJoystick)
+                        // If nothing matched, the first dropdown item is clicked. An empty dropdown
+                        // (only inactive v3 joysticks found) or a non-menu item does nothing here.
+                        if (!foundLastJoystick && comboBoxJoystickIDs.Items.Count > 0)
                         {
                             // Connect 1st found joystick from start
                             await Task.Run(() => { (comboBoxJoystickIDs.Items[0] as RadMenuItem)?.PerformClick(); });

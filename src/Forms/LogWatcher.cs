@@ -330,8 +330,8 @@ namespace JoystickProgrammer.Forms
         private void LogWatcher_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Cancelling and hiding keeps the single instance alive, so it can be shown again
-            // without being rebuilt.
-            e.Cancel = true;
+            // without being rebuilt; an exit or shutdown is not held up.
+            e.Cancel = e.CloseReason == CloseReason.UserClosing;
             StopWatching();
             Hide();
             // For any other close reason the saved LogWatcherIsVisible flag is left as it was.

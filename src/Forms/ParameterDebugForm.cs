@@ -187,13 +187,12 @@ namespace JoystickProgrammer.Forms
                         {
                             ParameterFile parameterFile = new ParameterFile(false);
                             parameterFile.File = Filename;
-                            // A file that fails to read is skipped and the next one is tried. If
-                            // none can be read, the grid stays empty and no message is logged.
+                            // A file that fails to read is skipped, with its error in Messages,
+                            // and the next one is tried.
                             if (parameterFile.Read())
                             {
-                                // Show the new file contents in the grid and textbox
-                                PopulateGrid(parameterFile);
-                                ResizeColumns();
+                                // Show the new file contents in the grid and textbox, on the grid's thread
+                                InvokeHandler.InvokeIfRequired(gridViewSettings, o => { PopulateGrid(parameterFile); ResizeColumns(); });
 
                                 // Added after the error, warning and info sections, so it appears
                                 // last in the Messages box.
@@ -210,6 +209,7 @@ namespace JoystickProgrammer.Forms
                                 // successfully is shown.
                                 return; // Just handle the first file
                             }
+                            LogMessage($"Error: {parameterFile.Name}: {parameterFile.Errors}");
                         }
                     // No file list was dropped?
                     else

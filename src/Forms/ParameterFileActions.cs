@@ -172,10 +172,10 @@ namespace JoystickProgrammer.Forms
                 {
                     radSeparator1.Dispose();
 
-                    sepRowHeight = 0f;
-
                     height -= 16;
                     minHeight -= sepRowHeight;
+
+                    sepRowHeight = 0f;
                 }
             }
 

@@ -53,7 +53,7 @@ namespace JoystickProgrammer.Forms
                 tableMain.RowStyles.Add(new RowStyle(SizeType.Absolute, 42f));
                 // Lower MinimumSize before Height, or the new height would be clamped to the old
                 // minimum. For example, 587 - 256 gives a minimum height of 331.
-                MinimumSize = new Size(Width, MinimumSize.Height - sternThrusterGroupHeight);
+                MinimumSize = new Size(MinimumSize.Width, MinimumSize.Height - sternThrusterGroupHeight);
                 Height -= sternThrusterGroupHeight;
                 // With only one group left, the header drops the "Bow" label.
                 groupBoxBowThruster.Text = @" Thruster";
@@ -66,7 +66,7 @@ namespace JoystickProgrammer.Forms
                 trackBar1007.Value = Globals.TIM.EOCM_STERN_THR_CENTER.Value;
                 trackBar1008.Value = Globals.TIM.EOCM_STERN_THR_MIN.Value;
                 trackBar1009.Value = Globals.TIM.EOCM_STERN_THR_MAX.Value;
-                toggle1003.Tag = toggle1002.Value;
+                toggle1003.Tag = toggle1003.Value;
                 trackBar1007.Tag = trackBar1007.Value;
                 trackBar1008.Tag = trackBar1008.Value;
                 trackBar1009.Tag = trackBar1009.Value;
@@ -986,7 +986,7 @@ namespace JoystickProgrammer.Forms
             // 
             // buttonHelp
             // 
-            buttonHelp.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            buttonHelp.DialogResult = System.Windows.Forms.DialogResult.None;
             buttonHelp.Font = new System.Drawing.Font("Arial", 11F);
             buttonHelp.Location = new System.Drawing.Point(16, 6);
             buttonHelp.Margin = new System.Windows.Forms.Padding(3, 3, 6, 3);

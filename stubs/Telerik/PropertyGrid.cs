@@ -118,6 +118,9 @@ namespace Telerik.WinControls.UI
 
         internal void ShowSelected() => base.SelectedObject = selected == null ? null : new View(this, selected);
 
+        // Mono's reload goes round the view and would show a store's own members; a new view reads every value again.
+        public override void Refresh() => ShowSelected();
+
         sealed class View : CustomTypeDescriptor
         {
             readonly PropertyDescriptorCollection rows;

@@ -196,10 +196,15 @@ namespace JoystickProgrammer.Tests
             {
                 COMPort port = ProgramFixture.Ui(() => COMPorts.ActiveCOMPort);
                 Assert.True(port.IsOpen);
+                // an open log watcher closes with the program
+                Globals.InDeveloperMode = true;
+                LogTests.ClickMenu("menuHelpWatchLocalLog");
+                var watcher = ProgramFixture.Ui(() => Application.OpenForms["LogWatcher"]);
 
                 Globals.MainWindow.BeginInvoke((Action)(() => LogTests.ClickMenu("menuFileExit")));
                 ProgramFixture.Wait(() => Globals.MainWindow.IsDisposed, 20);
                 Assert.False(port.IsOpen);
+                ProgramFixture.Wait(() => watcher.IsDisposed, 10);
             }
         }
     }

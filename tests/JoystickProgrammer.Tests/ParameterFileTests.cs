@@ -73,13 +73,20 @@ namespace JoystickProgrammer.Tests
         {
             string path = SavedFile(false);
             int entries = ProgramFixture.Ui(() => Globals.Joystick.Count(p => p.CanExport()));
-            for (int time = 0; time < 2; time++)
+            // the grid is filled on its own thread
+            Control.CheckForIllegalCrossThreadCalls = true;
+            try
             {
-                var tester = ProgramFixture.Ui(() => { var form = ParameterDebugForm.GetInstance(); form.Show(); Drop(form, path); return form; });
-                ProgramFixture.Wait(() => ProgramFixture.Ui(() => Field(tester, "textBox_FileInfo").Text).Contains($"Parameters: {entries}"), 10);
-                Assert.Contains("-- No Errors --", ProgramFixture.Ui(() => Field(tester, "textBox_Messages").Text));
-                ProgramFixture.Ui(() => tester.Close());
+                for (int time = 0; time < 2; time++)
+                {
+                    var tester = ProgramFixture.Ui(() => { var form = ParameterDebugForm.GetInstance(); form.Show(); Drop(form, path); return form; });
+                    ProgramFixture.Wait(() => ProgramFixture.Ui(() => Field(tester, "textBox_FileInfo").Text).Contains($"Parameters: {entries}"), 10);
+                    Assert.Contains("-- No Errors --", ProgramFixture.Ui(() => Field(tester, "textBox_Messages").Text));
+                    Assert.Equal(entries, ProgramFixture.Ui(() => ((DataGridView)Field(tester, "gridViewSettings")).Rows.Count));
+                    ProgramFixture.Ui(() => tester.Close());
+                }
             }
+            finally { Control.CheckForIllegalCrossThreadCalls = false; }
         }
 
         [Theory]

@@ -41,8 +41,12 @@ namespace JoystickProgrammer.Tests
 
         public ProgramFixture()
         {
-            // Each run starts from the default settings, whatever an earlier run saved.
-            Properties.Settings.Default.Reset();
+            // Each run starts from the default settings, whatever an earlier run saved; Mono's Reset
+            // reads the saved values back, so each default is set and saved.
+            foreach (System.Configuration.SettingsProperty setting in Properties.Settings.Default.Properties)
+                if (setting.Attributes[typeof(System.Configuration.UserScopedSettingAttribute)] != null)
+                    Properties.Settings.Default[setting.Name] = System.ComponentModel.TypeDescriptor.GetConverter(setting.PropertyType).ConvertFromInvariantString((string)setting.DefaultValue);
+            Properties.Settings.Default.Save();
             Device = Device.Start();
             _silent = Process.Start(new ProcessStartInfo("python3", "-c \"import os,time; m,s=os.openpty(); os.path.lexists('" + SilentPort + "') and os.remove('" + SilentPort + "'); " +
                 "os.symlink(os.ttyname(s),'" + SilentPort + "'); print('ready',flush=True); time.sleep(3600)\"") { UseShellExecute = false, RedirectStandardOutput = true });

@@ -445,6 +445,7 @@ namespace JoystickProgrammer.Controls.Panels
             // and nothing else references them.
             _normalFont.Dispose();
             _largeFont.Dispose();
+            Globals.Joysticks.PropertyChanged -= JoysticksPropertyChanged_Received;
 
             base.Dispose(disposing);
         }
