@@ -350,10 +350,9 @@ namespace JoystickProgrammer.COM
                 Log.Error(ex, " C " + Name + " Close General Error");
                 return;
             }
-            // State is set directly, so no event is raised; the cached network test result is
-            // cleared for whatever device is attached when the port opens again.
+            // State is set directly, so no event is raised and the cached network test result is
+            // not cleared.
             State = COMPortState.Closed;
-            _hasNetworkedDevices = null;
 
             // Prime for possible new TIM detection
             Globals.TIM.Reset();
