@@ -603,21 +603,21 @@ namespace JoystickProgrammer.COM
                         targetDesc = "Bridge Device";
                 }
 
-                string resource, lastResponse;
+                string action, lastResponse;
                 string message;
                 if (attemptCount > 1)
                 {
-                    resource = data.StartsWith("RD") ? "read from" : "write to";
+                    action = data.StartsWith("RD") ? "read from" : "write to";
                     lastResponse = returnData.Length == 0 ? "No response was received." : "The last response was \"" + returnData + "\".";
                     // For example, 3 failed writes to ID 5 give "There were 3 attempts to write to
                     // the Joystick but they all failed."
-                    message = string.Format("There were {0} attempts to {1} the {2} but they all failed.\n\n{3}", attemptCount, resource, targetDesc, lastResponse);
+                    message = string.Format("There were {0} attempts to {1} the {2} but they all failed.\n\n{3}", attemptCount, action, targetDesc, lastResponse);
                 }
                 else
                 {
-                    resource = data.StartsWith("RD") ? "Reading from" : "Writing to";
+                    action = data.StartsWith("RD") ? "Reading from" : "Writing to";
                     lastResponse = returnData.Length == 0 ? "No response was received." : "The response was \"" + returnData + "\".";
-                    message = resource + " the " + targetDesc + " failed.\n\n" + lastResponse;
+                    message = action + " the " + targetDesc + " failed.\n\n" + lastResponse;
                 }
 
                 MainWindow.DisplayMessageBoxError("Error", message);

@@ -166,7 +166,7 @@ namespace JoystickProgrammer.COM
     /// <param name="name"></param>
     /// <returns>COMPort object of with Matching Name (short or friendly)</returns>
     [CanBeNull]
-    public static COMPort GetFromNameAsync(string name)
+    public static COMPort GetFromName(string name)
     {
       // Matches either the short name or the friendly description; null when nothing matches.
       return COMPortsList.AsParallel().FirstOrDefault(cp => name == cp.Name || name == cp.Description);
@@ -260,7 +260,7 @@ namespace JoystickProgrammer.COM
     /// </summary>
     /// <returns>COM Port Names => Descriptions Dictionary</returns>
     [CanBeNull]
-    public static Dictionary<string, string> NamesArray()
+    public static Dictionary<string, string> NamesDictionary()
     {
       List<string> shortName = Names(false);
 
@@ -303,7 +303,7 @@ namespace JoystickProgrammer.COM
           return;
         }
 
-        using (ManagementObjectSearcher getPortName = new ManagementObjectSearcher())
+        using (ManagementObjectSearcher searcher = new ManagementObjectSearcher())
         {
           try
           {
@@ -314,29 +314,29 @@ namespace JoystickProgrammer.COM
               // '%(COM3)%', matching a name such as "USB Serial Device (COM3)".
               string escapedName = (cp.Name ?? string.Empty).Replace("\\", "\\\\").Replace("'", "\\'");
               // ReSharper disable once AccessToDisposedClosure
-              getPortName.Query.QueryString = "SELECT Name FROM Win32_PnPEntity WHERE Name LIKE '%(" + escapedName + ")%'";
+              searcher.Query.QueryString = "SELECT Name FROM Win32_PnPEntity WHERE Name LIKE '%(" + escapedName + ")%'";
 
               // Only the first matching device is used.
-              ManagementObject way = getPortName
+              ManagementObject pnpEntity = searcher
                 .Get()
                 .AsParallel()
                 .Cast<ManagementObject>()
                 .FirstOrDefault();
 
-              if (way != null && way["Name"] != null)
+              if (pnpEntity != null && pnpEntity["Name"] != null)
               {
                 // Bluetooth ports are removed and blacklisted so the next Reset skips them before
                 // any query.
-                if (((string)way["Name"]).StartsWith("Standard Serial over Bluetooth link"))
+                if (((string)pnpEntity["Name"]).StartsWith("Standard Serial over Bluetooth link"))
                 {
-                  Log.Info($"C  Ignoring Virtual Bluetooth Serial Port: {way["Name"]}");
+                  Log.Info($"C  Ignoring Virtual Bluetooth Serial Port: {pnpEntity["Name"]}");
                   COMPortsList.Remove(cp);
                   cp.Dispose();
                   _blacklistedPorts.Add(cp.Name);
                   continue;
                 }
                 // ReSharper disable once AssignNullToNotNullAttribute
-                cp.Description = way["Name"].ToString();
+                cp.Description = pnpEntity["Name"].ToString();
                 // ReSharper disable once AssignNullToNotNullAttribute
                 ports += "\n\t\t\t\t\t\t\t\t\t" + cp.Name + " " + cp.Description;
               }
@@ -381,7 +381,7 @@ namespace JoystickProgrammer.COM
     public void RaiseCOMPortDescriptionsUpdated()
     {
       // Sender is null and the dictionary is null when no ports remain.
-      COMPortDescriptionsUpdated?.Invoke(null, NamesArray());
+      COMPortDescriptionsUpdated?.Invoke(null, NamesDictionary());
     }
   }
 }

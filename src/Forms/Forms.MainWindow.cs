@@ -1363,7 +1363,7 @@ namespace JoystickProgrammer.Forms
             if (portNames == null)
             {
                 if (JoystickProgrammer.COM.COMPorts.HasCOMPortDescriptions)
-                    portNames = JoystickProgrammer.COM.COMPorts.NamesArray();
+                    portNames = JoystickProgrammer.COM.COMPorts.NamesDictionary();
                 else
                     return;
             }
@@ -1514,7 +1514,7 @@ namespace JoystickProgrammer.Forms
                 {
                     // The lookup uses the combo text, which was set from the clicked item just
                     // above.
-                    comPort = JoystickProgrammer.COM.COMPorts.GetFromNameAsync(comboBoxComPorts.Text);
+                    comPort = JoystickProgrammer.COM.COMPorts.GetFromName(comboBoxComPorts.Text);
                 }
                 catch (Exception ex)
                 {
