@@ -317,7 +317,7 @@ namespace JoystickProgrammer.Devices
                // Filtering walks both Globals.TIM and Globals.Joystick whichever instance this is,
                // so the total in the log covers both lists.
                int parameterCount            = Globals.TIM.Parameters.Count + Globals.Joystick.Parameters.Count;
-               int id                        = 1;
+               int position                  = 1;
                var syncParameters            = new List<Parameter>();
 
                #region Filtering
@@ -342,17 +342,17 @@ namespace JoystickProgrammer.Devices
                      if ((i == 0 && p.DeviceType == DeviceType.Bridge) && !Globals.TIM.HandlesBridgeConfiguration)
                      {
                         //--- Bridge parameters don't need to be synchronized unless the TIM handles them
-                        Log.Debug($"{p.Owner.ToIdLogString()} [{id}/{parameterCount}] Skipping bridge parameter {p.ToIdNameString()}. TIM does not handle a bridge device.");
+                        Log.Debug($"{p.Owner.ToIdLogString()} [{position}/{parameterCount}] Skipping bridge parameter {p.ToIdNameString()}. TIM does not handle a bridge device.");
                      }
                      else if (!p.IsReadable)
                      {
                         //--- Unreadable parameters don't need to be synchronized
-                        Log.Debug($"{p.Owner.ToIdLogString()} [{id}/{parameterCount}] Skipping non-readable parameter {p.ToIdNameString()}.");
+                        Log.Debug($"{p.Owner.ToIdLogString()} [{position}/{parameterCount}] Skipping non-readable parameter {p.ToIdNameString()}.");
                      }
                      else if (!p.Enabled)
                      {
                         //--- Disabled parameters don't need to be synchronized
-                        Log.Debug($"{p.Owner.ToIdLogString()} [{id}/{parameterCount}] Skipping disabled parameter {p.ToIdNameString()}.");
+                        Log.Debug($"{p.Owner.ToIdLogString()} [{position}/{parameterCount}] Skipping disabled parameter {p.ToIdNameString()}.");
                      }
                      else
                      {
@@ -365,7 +365,7 @@ namespace JoystickProgrammer.Devices
 
                #endregion Filtering
 
-               id = 1;
+               position = 1;
 
 
                var mainWindow = Globals.MainWindow as MainWindow;
@@ -387,19 +387,19 @@ namespace JoystickProgrammer.Devices
                foreach (var p in syncParameters)
                {
                   // update status
-                  Globals.Status = $"Retrieving Parameter [{id}/{parameterCount}]";
+                  Globals.Status = $"Retrieving Parameter [{position}/{parameterCount}]";
 
                   // update progress bar
-                  mainWindow?.SetProgressBarPercent(start + (int)Math.Round(increment * id));
+                  mainWindow?.SetProgressBarPercent(start + (int)Math.Round(increment * position));
                   // Reads happen one filtered parameter at a time in list order, TIM parameters
                   // first and then joystick parameters.
                   int         value   = p.JoystickValue;
-                  var         desired = p.ToString();
+                  var         valueText = p.ToString();
                   // The text form is logged after the raw number only when it adds something. A
                   // value 5 shown as "5" logs "= 5", and shown as "On" it logs "= 5/On".
-                  desired = string.IsNullOrEmpty(desired) || desired.Equals(value.ToString()) ? "" : "/" + desired;
-                  Log.Debug($"{p.Owner.ToIdLogString()} [{id}/{parameterCount}] {p.ToIdNameString()} = {value}{desired}");
-                  id++;
+                  valueText = string.IsNullOrEmpty(valueText) || valueText.Equals(value.ToString()) ? "" : "/" + valueText;
+                  Log.Debug($"{p.Owner.ToIdLogString()} [{position}/{parameterCount}] {p.ToIdNameString()} = {value}{valueText}");
+                  position++;
                }
 
                IsSynchronized = true;
@@ -504,7 +504,7 @@ namespace JoystickProgrammer.Devices
 
          public void RemoveAt(int index) { Remove(Parameters[index]); }
 
-         public object AddNew() { return (Parameter)((IBindingList)Parameters).AddNew(); }
+         public object AddNew() { return ((IBindingList)Parameters).AddNew(); }
 
          public void AddIndex(PropertyDescriptor property) { throw new NotImplementedException("IEnumerable Interface requirement that was never needed"); }
 
@@ -612,7 +612,7 @@ namespace JoystickProgrammer.Devices
             {
                //-- Enables or disables ALL parameters based on the phase compatibility
                bool universalTool   = Globals.Manufacturer == Manufacturer.Universal;
-               var  logUniversalJS  = false;
+               var  universalParameter = false;
                bool joystickDevice  = this is Joystick;
                var  parameterResults = new Dictionary<string, int> {
                   { "Skipped > Already Disabled"     , 0 },
@@ -658,13 +658,13 @@ namespace JoystickProgrammer.Devices
                   {
                      //--- We don't restrict access to universal parameters
                      parameterResults["Skipped > Universal Parameter"]++;
-                     // logUniversalJS is true for a Universal parameter, and it is what exempts
+                     // universalParameter is true for a Universal parameter, and it is what exempts
                      // that parameter from the manufacturer check below. The universal-tool branch
                      // above does not stop the phase checks.
-                     logUniversalJS = true;
+                     universalParameter = true;
                   }
                   else
-                     logUniversalJS = false;
+                     universalParameter = false;
 
                   // skip parameters for a bridge
                   if (p.DeviceType == DeviceType.Bridge)
@@ -713,7 +713,7 @@ namespace JoystickProgrammer.Devices
 
                   //-- Disable for universal tools, and checked above for universal parameters
                   //-- Disable based on manufacturer filter
-                  if (!universalTool && !logUniversalJS && p.Manufacturer != Manufacturer)
+                  if (!universalTool && !universalParameter && p.Manufacturer != Manufacturer)
                   {
                      parameterResults["Disabled > Manufacturer Mismatch"]++;
                      Log.Debug($"{p.ToLogString()} disabled: A {Manufacturer} {Type} is not compatible with a {p.Manufacturer} parameter");
@@ -787,17 +787,17 @@ namespace JoystickProgrammer.Devices
 
             var  selectedDevice   = Type != DeviceType.TIM ? $" ID #{ID} " : " ";
             var  selectedMfr      = Manufacturer != Manufacturer.Unknown ? $" {Manufacturer} " : " this ";
-            WriteEnabledState mfrsMatch;
+            WriteEnabledState newWriteEnabledState;
             if (writeResp.Contains("error") || writeResp.Contains("fail"))
             {
                //-- Unsupported by joystick error
                MainWindow.DisplayMessageBoxError("Error", $"Connection to the {Type}{selectedDevice}was successful, but you will not be able to change any settings because this {Globals.Manufacturer} Configuration Tool is not compatible with{selectedMfr}{Type} software.");
                Globals.Status = "Changes cannot be saved to Joystick";
-               mfrsMatch      = WriteEnabledState.ReadOnly;
+               newWriteEnabledState = WriteEnabledState.ReadOnly;
             }
             else if (writeResp.Equals("COMMAND PASSED!", StringComparison.OrdinalIgnoreCase))
             {
-               mfrsMatch = WriteEnabledState.WriteEnabled;
+               newWriteEnabledState = WriteEnabledState.WriteEnabled;
             }
             else
             {
@@ -805,11 +805,11 @@ namespace JoystickProgrammer.Devices
                Globals.Status = $"Write enabling {Type}: unknown error";
                // Unknown, unlike ReadOnly, lets a later call or the TIM reconnect path in State
                // try again.
-               mfrsMatch      = WriteEnabledState.Unknown;
+               newWriteEnabledState = WriteEnabledState.Unknown;
             }
 
             // One assignment at the end, so only one property change and one log line come out.
-            WriteEnabledState = mfrsMatch;
+            WriteEnabledState = newWriteEnabledState;
          }
       }
 }

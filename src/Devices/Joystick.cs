@@ -178,114 +178,114 @@ namespace JoystickProgrammer.Devices
             // up to 1000. Each astern default mirrors its ahead default about 500. For example,
             // YAST_MAX 240 = 1000 − 760, XAST_MAX 325 = 1000 − 675, and SLD_AST_MAX 404 = 1000 −
             // 596.
-            YAHD_MAX = new IntParameter(this, (byte)2, "YAHD_MAX", 760, 525, 1000, Manufacturer.Universal, 1, 1, DisplayFormat.Percent); Add(YAHD_MAX);
-            YAST_MAX = new IntParameter(this, (byte)3, "YAST_MAX", 240, 475, 0, Manufacturer.Universal, 1, 1, DisplayFormat.Percent); Add(YAST_MAX);
-            SFWD_AHD_MAX = new IntParameter(this, (byte)4, "SFWD_AHD_MAX", 60, 0, 500, Manufacturer.Universal, 1, 1, DisplayFormat.Percent); Add(SFWD_AHD_MAX);
-            SFWD_AST_MAX = new IntParameter(this, (byte)5, "SFWD_AST_MAX", 60, 0, 500, Manufacturer.Universal, 1, 1, DisplayFormat.Percent); Add(SFWD_AST_MAX);
-            SREV_AHD_MAX = new IntParameter(this, (byte)6, "SREV_AHD_MAX", 60, 0, 500, Manufacturer.Universal, 1, 1, DisplayFormat.Percent); Add(SREV_AHD_MAX);
-            SREV_AST_MAX = new IntParameter(this, (byte)7, "SREV_AST_MAX", 60, 0, 500, Manufacturer.Universal, 1, 1, DisplayFormat.Percent); Add(SREV_AST_MAX);
-            RRA = new IntParameter(this, (byte)8, "RRA", 120, 0, 200, Manufacturer.Universal, 1, 1, DisplayFormat.Value); Add(RRA);
-            GEAR_DEL = new TimeParameter(this, (byte)12, "GEAR_DEL", 250, 0, 5000, Manufacturer.Universal, 1, 1, TimeType.Millisecond, TimeType.Millisecond); Add(GEAR_DEL);
-            THRUST_DEL = new TimeParameter(this, (byte)13, "THRUST_DEL", 1000, 1000, 5000, Manufacturer.Universal, 1, 1, TimeType.Millisecond, TimeType.Millisecond); Add(THRUST_DEL);
+            YAHD_MAX = new IntParameter(this, 2, "YAHD_MAX", 760, 525, 1000, Manufacturer.Universal, 1, 1, DisplayFormat.Percent); Add(YAHD_MAX);
+            YAST_MAX = new IntParameter(this, 3, "YAST_MAX", 240, 475, 0, Manufacturer.Universal, 1, 1, DisplayFormat.Percent); Add(YAST_MAX);
+            SFWD_AHD_MAX = new IntParameter(this, 4, "SFWD_AHD_MAX", 60, 0, 500, Manufacturer.Universal, 1, 1, DisplayFormat.Percent); Add(SFWD_AHD_MAX);
+            SFWD_AST_MAX = new IntParameter(this, 5, "SFWD_AST_MAX", 60, 0, 500, Manufacturer.Universal, 1, 1, DisplayFormat.Percent); Add(SFWD_AST_MAX);
+            SREV_AHD_MAX = new IntParameter(this, 6, "SREV_AHD_MAX", 60, 0, 500, Manufacturer.Universal, 1, 1, DisplayFormat.Percent); Add(SREV_AHD_MAX);
+            SREV_AST_MAX = new IntParameter(this, 7, "SREV_AST_MAX", 60, 0, 500, Manufacturer.Universal, 1, 1, DisplayFormat.Percent); Add(SREV_AST_MAX);
+            RRA = new IntParameter(this, 8, "RRA", 120, 0, 200, Manufacturer.Universal, 1, 1, DisplayFormat.Value); Add(RRA);
+            GEAR_DEL = new TimeParameter(this, 12, "GEAR_DEL", 250, 0, 5000, Manufacturer.Universal, 1, 1, TimeType.Millisecond, TimeType.Millisecond); Add(GEAR_DEL);
+            THRUST_DEL = new TimeParameter(this, 13, "THRUST_DEL", 1000, 1000, 5000, Manufacturer.Universal, 1, 1, TimeType.Millisecond, TimeType.Millisecond); Add(THRUST_DEL);
             // THRUST_CONFIG, from 1 to 8, is the single source of EngineCount, ThrusterCount,
             // ThrusterSpeed and ThrusterType.
-            THRUST_CONFIG = new IntParameter(this, (byte)14, "THRUST_CONFIG", 2, 1, 8, Manufacturer.Universal, 1, 1, DisplayFormat.Value); Add(THRUST_CONFIG);
-            ROT_MAX = new PercentParameter(this, (byte)15, "ROT_MAX", 35, Manufacturer.Universal, 1, 1); Add(ROT_MAX);
-            THRUST_ENGAGE_DEL = new TimeParameter(this, (byte)16, "THRUST_ENGAGE_DEL", 0, 0, 5000, Manufacturer.Universal, 1, 1, TimeType.Millisecond, TimeType.Millisecond); Add(THRUST_ENGAGE_DEL);
-            SW_REV = new VersionParameter(this, (byte)19, "SW_REV", -1, Manufacturer.Universal, 0, 1); Add(SW_REV);
-            HW_REV = new VersionParameter(this, (byte)20, "HW_REV", -1, Manufacturer.Universal, 0, 1); Add(HW_REV);
-            JS_TYPE = new EnumParameter<JoystickType>(this, (byte)21, "JS_TYPE", JoystickType.Associated, Manufacturer.Universal, 1, 1); Add(JS_TYPE);
-            JS_ASSOC_ID = new IntParameter(this, (byte)22, "JS_ASSOC_ID", 6, 1, 6, Manufacturer.Universal, 1, 1, DisplayFormat.Value); Add(JS_ASSOC_ID);
-            PARAM_FILE_ID_1 = new IntParameter(this, (byte)23, "PARAM_FILE_ID_1", 1, 1, 9999, Manufacturer.Universal, 1, 1, DisplayFormat.ParameterFileID1); Add(PARAM_FILE_ID_1);
-            PARAM_FILE_ID_2 = new IntParameter(this, (byte)24, "PARAM_FILE_ID_2", 22529, 1, int.MaxValue, Manufacturer.Universal, 1, 1, DisplayFormat.ParameterFileID2); Add(PARAM_FILE_ID_2);
+            THRUST_CONFIG = new IntParameter(this, 14, "THRUST_CONFIG", 2, 1, 8, Manufacturer.Universal, 1, 1, DisplayFormat.Value); Add(THRUST_CONFIG);
+            ROT_MAX = new PercentParameter(this, 15, "ROT_MAX", 35, Manufacturer.Universal, 1, 1); Add(ROT_MAX);
+            THRUST_ENGAGE_DEL = new TimeParameter(this, 16, "THRUST_ENGAGE_DEL", 0, 0, 5000, Manufacturer.Universal, 1, 1, TimeType.Millisecond, TimeType.Millisecond); Add(THRUST_ENGAGE_DEL);
+            SW_REV = new VersionParameter(this, 19, "SW_REV", -1, Manufacturer.Universal, 0, 1); Add(SW_REV);
+            HW_REV = new VersionParameter(this, 20, "HW_REV", -1, Manufacturer.Universal, 0, 1); Add(HW_REV);
+            JS_TYPE = new EnumParameter<JoystickType>(this, 21, "JS_TYPE", JoystickType.Associated, Manufacturer.Universal, 1, 1); Add(JS_TYPE);
+            JS_ASSOC_ID = new IntParameter(this, 22, "JS_ASSOC_ID", 6, 1, 6, Manufacturer.Universal, 1, 1, DisplayFormat.Value); Add(JS_ASSOC_ID);
+            PARAM_FILE_ID_1 = new IntParameter(this, 23, "PARAM_FILE_ID_1", 1, 1, 9999, Manufacturer.Universal, 1, 1, DisplayFormat.ParameterFileID1); Add(PARAM_FILE_ID_1);
+            PARAM_FILE_ID_2 = new IntParameter(this, 24, "PARAM_FILE_ID_2", 22529, 1, int.MaxValue, Manufacturer.Universal, 1, 1, DisplayFormat.ParameterFileID2); Add(PARAM_FILE_ID_2);
 
-            ALLOW_TROLL_WHEN_ACTIVE_FLAG = new BoolParameter(this, (byte)29, "ALLOW_TROLL_WHEN_ACTIVE_FLAG", false, Manufacturer.Universal, 2, 2, "Yes", "No"); Add(ALLOW_TROLL_WHEN_ACTIVE_FLAG);
-            ENTER_TROLL_WHEN_ACTIVE_FLAG = new BoolParameter(this, (byte)30, "ENTER_TROLL_WHEN_ACTIVE_FLAG", false, Manufacturer.Universal, 2, 2, "Yes", "No"); Add(ENTER_TROLL_WHEN_ACTIVE_FLAG);
-            ALLOW_EXPRESS_WHEN_ACTIVE_FLAG = new BoolParameter(this, (byte)31, "ALLOW_EXPRESS_WHEN_ACTIVE_FLAG", false, Manufacturer.Universal, 2, 2, "Yes", "No"); Add(ALLOW_EXPRESS_WHEN_ACTIVE_FLAG);
-            ENTER_EXPRESS_WHEN_ACTIVE_FLAG = new BoolParameter(this, (byte)32, "ENTER_EXPRESS_WHEN_ACTIVE_FLAG", false, Manufacturer.Universal, 2, 2, "Yes", "No"); Add(ENTER_EXPRESS_WHEN_ACTIVE_FLAG);
-            PSLD_AHD_SEL = new EnumParameter<BoatX>(this, (byte)33, "PSLD_AHD_SEL", BoatX.Port, Manufacturer.Universal, 2, 2); Add(PSLD_AHD_SEL);
-            PSLD_AST_SEL = new EnumParameter<BoatX>(this, (byte)34, "PSLD_AST_SEL", BoatX.Starboard, Manufacturer.Universal, 2, 2); Add(PSLD_AST_SEL);
-            SSLD_AHD_SEL = new EnumParameter<BoatX>(this, (byte)35, "SSLD_AHD_SEL", BoatX.Starboard, Manufacturer.Universal, 2, 2); Add(SSLD_AHD_SEL);
-            SSLD_AST_SEL = new EnumParameter<BoatX>(this, (byte)36, "SSLD_AST_SEL", BoatX.Port, Manufacturer.Universal, 2, 2); Add(SSLD_AST_SEL);
+            ALLOW_TROLL_WHEN_ACTIVE_FLAG = new BoolParameter(this, 29, "ALLOW_TROLL_WHEN_ACTIVE_FLAG", false, Manufacturer.Universal, 2, 2, "Yes", "No"); Add(ALLOW_TROLL_WHEN_ACTIVE_FLAG);
+            ENTER_TROLL_WHEN_ACTIVE_FLAG = new BoolParameter(this, 30, "ENTER_TROLL_WHEN_ACTIVE_FLAG", false, Manufacturer.Universal, 2, 2, "Yes", "No"); Add(ENTER_TROLL_WHEN_ACTIVE_FLAG);
+            ALLOW_EXPRESS_WHEN_ACTIVE_FLAG = new BoolParameter(this, 31, "ALLOW_EXPRESS_WHEN_ACTIVE_FLAG", false, Manufacturer.Universal, 2, 2, "Yes", "No"); Add(ALLOW_EXPRESS_WHEN_ACTIVE_FLAG);
+            ENTER_EXPRESS_WHEN_ACTIVE_FLAG = new BoolParameter(this, 32, "ENTER_EXPRESS_WHEN_ACTIVE_FLAG", false, Manufacturer.Universal, 2, 2, "Yes", "No"); Add(ENTER_EXPRESS_WHEN_ACTIVE_FLAG);
+            PSLD_AHD_SEL = new EnumParameter<BoatX>(this, 33, "PSLD_AHD_SEL", BoatX.Port, Manufacturer.Universal, 2, 2); Add(PSLD_AHD_SEL);
+            PSLD_AST_SEL = new EnumParameter<BoatX>(this, 34, "PSLD_AST_SEL", BoatX.Starboard, Manufacturer.Universal, 2, 2); Add(PSLD_AST_SEL);
+            SSLD_AHD_SEL = new EnumParameter<BoatX>(this, 35, "SSLD_AHD_SEL", BoatX.Starboard, Manufacturer.Universal, 2, 2); Add(SSLD_AHD_SEL);
+            SSLD_AST_SEL = new EnumParameter<BoatX>(this, 36, "SSLD_AST_SEL", BoatX.Port, Manufacturer.Universal, 2, 2); Add(SSLD_AST_SEL);
 
-            SLD_AHD_MAX = new IntParameter(this, (byte)37, "SLD_AHD_MAX", 596, 525, 1000, Manufacturer.Universal, 2, 2, DisplayFormat.Percent); Add(SLD_AHD_MAX);
-            SLD_AST_MAX = new IntParameter(this, (byte)38, "SLD_AST_MAX", 404, 475, 0, Manufacturer.Universal, 2, 2, DisplayFormat.Percent); Add(SLD_AST_MAX);
+            SLD_AHD_MAX = new IntParameter(this, 37, "SLD_AHD_MAX", 596, 525, 1000, Manufacturer.Universal, 2, 2, DisplayFormat.Percent); Add(SLD_AHD_MAX);
+            SLD_AST_MAX = new IntParameter(this, 38, "SLD_AST_MAX", 404, 475, 0, Manufacturer.Universal, 2, 2, DisplayFormat.Percent); Add(SLD_AST_MAX);
 
-            JS_IDENTIFY_JS = new IntParameter(this, (byte)48, "JS_IDENTIFY_JS", 0, 0, 1, Manufacturer.Universal, 2, 3, DisplayFormat.None) {IsReadable = false, IsVolatile = true}; Add(JS_IDENTIFY_JS);
+            JS_IDENTIFY_JS = new IntParameter(this, 48, "JS_IDENTIFY_JS", 0, 0, 1, Manufacturer.Universal, 2, 3, DisplayFormat.None) {IsReadable = false, IsVolatile = true}; Add(JS_IDENTIFY_JS);
 
             // WriteKey is an int evaluated once here. The key therefore depends on Globals.Version
             // and the active joystick's Phase at construction time. Because the property is
             // sealed, this constructor call cannot reach an override in a derived class.
-            JS_WRITE_KEY_PARAM_ID = new WriteKeyParameter(this, (byte)49, "JS_WRITE_KEY_PARAM_ID", WriteKey, 0, 1); Add(JS_WRITE_KEY_PARAM_ID);
+            JS_WRITE_KEY_PARAM_ID = new WriteKeyParameter(this, 49, "JS_WRITE_KEY_PARAM_ID", WriteKey, 0, 1); Add(JS_WRITE_KEY_PARAM_ID);
 
-            JS_RETRACT_CONFIG = new EnumParameter<Retractable>(this, (byte)58, "JS_RETRACT_CONFIG", Retractable.Fixed, Manufacturer.Universal, 3, 3); Add(JS_RETRACT_CONFIG);
-            JS_PROP_THRUST_CONFIG = new EnumParameter<ABT_TRAC>(this, (byte)59, "JS_PROP_THRUST_CONFIG", ABT_TRAC.Off, Manufacturer.Universal, 4, 3); Add(JS_PROP_THRUST_CONFIG);
-            JS_THRUSTER_ACTIVATION_CONFIG = new EnumParameter<BoatY>(this, (byte)60, "JS_THRUSTER_ACTIVATION_CONFIG", BoatY.None, Manufacturer.Universal, 5, 3); Add(JS_THRUSTER_ACTIVATION_CONFIG);
+            JS_RETRACT_CONFIG = new EnumParameter<Retractable>(this, 58, "JS_RETRACT_CONFIG", Retractable.Fixed, Manufacturer.Universal, 3, 3); Add(JS_RETRACT_CONFIG);
+            JS_PROP_THRUST_CONFIG = new EnumParameter<ABT_TRAC>(this, 59, "JS_PROP_THRUST_CONFIG", ABT_TRAC.Off, Manufacturer.Universal, 4, 3); Add(JS_PROP_THRUST_CONFIG);
+            JS_THRUSTER_ACTIVATION_CONFIG = new EnumParameter<BoatY>(this, 60, "JS_THRUSTER_ACTIVATION_CONFIG", BoatY.None, Manufacturer.Universal, 5, 3); Add(JS_THRUSTER_ACTIVATION_CONFIG);
             // The value is stored in half-second steps and shown in seconds. The default 3 is 1.5
             // s, and the range 1 to 15 spans 0.5 to 7.5 s.
-            JS_CLOSURE_TIME_CONFIG = new TimeParameter(this, (byte)61, "JS_CLOSURE_TIME_CONFIG", 3, 1, 15, Manufacturer.Universal, 5, 3, TimeType.HalfSecond, TimeType.Second); Add(JS_CLOSURE_TIME_CONFIG);
+            JS_CLOSURE_TIME_CONFIG = new TimeParameter(this, 61, "JS_CLOSURE_TIME_CONFIG", 3, 1, 15, Manufacturer.Universal, 5, 3, TimeType.HalfSecond, TimeType.Second); Add(JS_CLOSURE_TIME_CONFIG);
 
             // These parameters exist only when the manufacturer is Universal or Torlalor. Otherwise
             // the readonly fields stay null, and every caller must check before use.
             if (Globals.Manufacturer == Manufacturer.Universal || Globals.Manufacturer == Manufacturer.Torlalor)
             {
-                THRUST_ALERT_LIMIT = new TimeParameter(this, (byte)17, "THRUST_ALERT_LIMIT", 120, 0, 600, Manufacturer.Torlalor, 1, 1, TimeType.Second, TimeType.Second); Add(THRUST_ALERT_LIMIT);
-                THRUST_DISABLE_LIMIT = new EnumParameter<OnOff>(this, (byte)18, "THRUST_DISABLE_LIMIT", OnOff.On, Manufacturer.Torlalor, 1, 1); Add(THRUST_DISABLE_LIMIT);
-                JS_LT_THR_WARN_DUTY = new PercentParameter(this, (byte)39, "JS_LT_THR_WARN_DUTY", 3, Manufacturer.Torlalor, 2, 3); Add(JS_LT_THR_WARN_DUTY);
+                THRUST_ALERT_LIMIT = new TimeParameter(this, 17, "THRUST_ALERT_LIMIT", 120, 0, 600, Manufacturer.Torlalor, 1, 1, TimeType.Second, TimeType.Second); Add(THRUST_ALERT_LIMIT);
+                THRUST_DISABLE_LIMIT = new EnumParameter<OnOff>(this, 18, "THRUST_DISABLE_LIMIT", OnOff.On, Manufacturer.Torlalor, 1, 1); Add(THRUST_DISABLE_LIMIT);
+                JS_LT_THR_WARN_DUTY = new PercentParameter(this, 39, "JS_LT_THR_WARN_DUTY", 3, Manufacturer.Torlalor, 2, 3); Add(JS_LT_THR_WARN_DUTY);
                 // These times are stored in seconds and shown as hours, minutes and seconds. The
                 // default 12000 is 3 h 20 min, and the limit 86400 is 24 h.
-                JS_LT_THR_WARN_LU_TIME = new TimeParameter(this, (byte)40, "JS_LT_THR_WARN_LU_TIME", 12000, 0, 86400, Manufacturer.Torlalor, 2, 3, TimeType.Second, TimeType.hh_mm_ss); Add(JS_LT_THR_WARN_LU_TIME);
-                JS_LT_THR_WARN_MU_TIME = new TimeParameter(this, (byte)41, "JS_LT_THR_WARN_MU_TIME", 0, 0, 86400, Manufacturer.Torlalor, 2, 3, TimeType.Second, TimeType.hh_mm_ss); Add(JS_LT_THR_WARN_MU_TIME);
-                JS_MT_THR_WARN_DUTY = new PercentParameter(this, (byte)42, "JS_MT_THR_WARN_DUTY", 15, Manufacturer.Torlalor, 2, 3); Add(JS_MT_THR_WARN_DUTY);
-                JS_MT_THR_WARN_LU_TIME = new TimeParameter(this, (byte)43, "JS_MT_THR_WARN_LU_TIME", 1800, 0, 86400, Manufacturer.Torlalor, 2, 3, TimeType.Second, TimeType.hh_mm_ss); Add(JS_MT_THR_WARN_LU_TIME);
-                JS_MT_THR_WARN_MU_TIME = new TimeParameter(this, (byte)44, "JS_MT_THR_WARN_MU_TIME", 3600, 0, 86400, Manufacturer.Torlalor, 2, 3, TimeType.Second, TimeType.hh_mm_ss); Add(JS_MT_THR_WARN_MU_TIME);
-                JS_ST_THR_WARN_DUTY = new PercentParameter(this, (byte)45, "JS_ST_THR_WARN_DUTY", 50, Manufacturer.Torlalor, 2, 3); Add(JS_ST_THR_WARN_DUTY);
-                JS_ST_THR_WARN_LU_TIME = new TimeParameter(this, (byte)46, "JS_ST_THR_WARN_LU_TIME", 120, 0, 86400, Manufacturer.Torlalor, 2, 3, TimeType.Second, TimeType.hh_mm_ss); Add(JS_ST_THR_WARN_LU_TIME);
-                JS_ST_THR_WARN_MU_TIME = new TimeParameter(this, (byte)47, "JS_ST_THR_WARN_MU_TIME", 0, 0, 86400, Manufacturer.Torlalor, 2, 3, TimeType.Second, TimeType.hh_mm_ss); Add(JS_ST_THR_WARN_MU_TIME);
-                JS_DOCKING_TIME = new TimeParameter(this, (byte)50, "JS_DOCKING_TIME", 0, 0, 3000000, Manufacturer.Torlalor, 2, 3, TimeType.ThirtySeconds, TimeType.hh_mm_ss); Add(JS_DOCKING_TIME);
-                JS_DOCKING_EVENTS = new IntParameter(this, (byte)51, "JS_DOCKING_EVENTS", 0, 0, 65535, Manufacturer.Torlalor, 2, 3, DisplayFormat.Value); Add(JS_DOCKING_EVENTS);
+                JS_LT_THR_WARN_LU_TIME = new TimeParameter(this, 40, "JS_LT_THR_WARN_LU_TIME", 12000, 0, 86400, Manufacturer.Torlalor, 2, 3, TimeType.Second, TimeType.hh_mm_ss); Add(JS_LT_THR_WARN_LU_TIME);
+                JS_LT_THR_WARN_MU_TIME = new TimeParameter(this, 41, "JS_LT_THR_WARN_MU_TIME", 0, 0, 86400, Manufacturer.Torlalor, 2, 3, TimeType.Second, TimeType.hh_mm_ss); Add(JS_LT_THR_WARN_MU_TIME);
+                JS_MT_THR_WARN_DUTY = new PercentParameter(this, 42, "JS_MT_THR_WARN_DUTY", 15, Manufacturer.Torlalor, 2, 3); Add(JS_MT_THR_WARN_DUTY);
+                JS_MT_THR_WARN_LU_TIME = new TimeParameter(this, 43, "JS_MT_THR_WARN_LU_TIME", 1800, 0, 86400, Manufacturer.Torlalor, 2, 3, TimeType.Second, TimeType.hh_mm_ss); Add(JS_MT_THR_WARN_LU_TIME);
+                JS_MT_THR_WARN_MU_TIME = new TimeParameter(this, 44, "JS_MT_THR_WARN_MU_TIME", 3600, 0, 86400, Manufacturer.Torlalor, 2, 3, TimeType.Second, TimeType.hh_mm_ss); Add(JS_MT_THR_WARN_MU_TIME);
+                JS_ST_THR_WARN_DUTY = new PercentParameter(this, 45, "JS_ST_THR_WARN_DUTY", 50, Manufacturer.Torlalor, 2, 3); Add(JS_ST_THR_WARN_DUTY);
+                JS_ST_THR_WARN_LU_TIME = new TimeParameter(this, 46, "JS_ST_THR_WARN_LU_TIME", 120, 0, 86400, Manufacturer.Torlalor, 2, 3, TimeType.Second, TimeType.hh_mm_ss); Add(JS_ST_THR_WARN_LU_TIME);
+                JS_ST_THR_WARN_MU_TIME = new TimeParameter(this, 47, "JS_ST_THR_WARN_MU_TIME", 0, 0, 86400, Manufacturer.Torlalor, 2, 3, TimeType.Second, TimeType.hh_mm_ss); Add(JS_ST_THR_WARN_MU_TIME);
+                JS_DOCKING_TIME = new TimeParameter(this, 50, "JS_DOCKING_TIME", 0, 0, 3000000, Manufacturer.Torlalor, 2, 3, TimeType.ThirtySeconds, TimeType.hh_mm_ss); Add(JS_DOCKING_TIME);
+                JS_DOCKING_EVENTS = new IntParameter(this, 51, "JS_DOCKING_EVENTS", 0, 0, 65535, Manufacturer.Torlalor, 2, 3, DisplayFormat.Value); Add(JS_DOCKING_EVENTS);
                 // These times are counted in tenths of a second. The limit 18000000 is 1,800,000
                 // s, which is 500 h.
-                JS_BOW_ON_TIME = new TimeParameter(this, (byte)52, "JS_BOW_ON_TIME", 0, 0, 18000000, Manufacturer.Torlalor, 2, 3, TimeType.TenthOfSecond, TimeType.hh_mm_ss); Add(JS_BOW_ON_TIME);
-                JS_STERN_ON_TIME = new TimeParameter(this, (byte)53, "JS_STERN_ON_TIME", 0, 0, 18000000, Manufacturer.Torlalor, 2, 3, TimeType.TenthOfSecond, TimeType.hh_mm_ss); Add(JS_STERN_ON_TIME);
-                JS_BOW_ACTIVATIONS = new IntParameter(this, (byte)54, "JS_BOW_ACTIVATIONS", 0, 0, 65535, Manufacturer.Torlalor, 2, 3, DisplayFormat.Value); Add(JS_BOW_ACTIVATIONS);
-                JS_STERN_ACTIVATIONS = new IntParameter(this, (byte)55, "JS_STERN_ACTIVATIONS", 0, 0, 65535, Manufacturer.Torlalor, 2, 3, DisplayFormat.Value); Add(JS_STERN_ACTIVATIONS);
-                JS_THR_WARN_ENTRY = new IntParameter(this, (byte)56, "JS_THR_WARN_ENTRY", 0, 0, 65535, Manufacturer.Torlalor, 2, 3, DisplayFormat.Value); Add(JS_THR_WARN_ENTRY);
-                JS_DATA_LOGGER_ENABLE = new BoolParameter(this, (byte)57, "JS_DATA_LOGGER_ENABLE", false, Manufacturer.Torlalor, 2, 3, "Yes", "No"); Add(JS_DATA_LOGGER_ENABLE);
+                JS_BOW_ON_TIME = new TimeParameter(this, 52, "JS_BOW_ON_TIME", 0, 0, 18000000, Manufacturer.Torlalor, 2, 3, TimeType.TenthOfSecond, TimeType.hh_mm_ss); Add(JS_BOW_ON_TIME);
+                JS_STERN_ON_TIME = new TimeParameter(this, 53, "JS_STERN_ON_TIME", 0, 0, 18000000, Manufacturer.Torlalor, 2, 3, TimeType.TenthOfSecond, TimeType.hh_mm_ss); Add(JS_STERN_ON_TIME);
+                JS_BOW_ACTIVATIONS = new IntParameter(this, 54, "JS_BOW_ACTIVATIONS", 0, 0, 65535, Manufacturer.Torlalor, 2, 3, DisplayFormat.Value); Add(JS_BOW_ACTIVATIONS);
+                JS_STERN_ACTIVATIONS = new IntParameter(this, 55, "JS_STERN_ACTIVATIONS", 0, 0, 65535, Manufacturer.Torlalor, 2, 3, DisplayFormat.Value); Add(JS_STERN_ACTIVATIONS);
+                JS_THR_WARN_ENTRY = new IntParameter(this, 56, "JS_THR_WARN_ENTRY", 0, 0, 65535, Manufacturer.Torlalor, 2, 3, DisplayFormat.Value); Add(JS_THR_WARN_ENTRY);
+                JS_DATA_LOGGER_ENABLE = new BoolParameter(this, 57, "JS_DATA_LOGGER_ENABLE", false, Manufacturer.Torlalor, 2, 3, "Yes", "No"); Add(JS_DATA_LOGGER_ENABLE);
             }
 
-            XAHD_MAX = new IntParameter(this, (byte)0, "XAHD_MAX", 675, 525, 1000, Manufacturer.Universal, 1, 1, DisplayFormat.Percent); Add(XAHD_MAX);
-            XAST_MAX = new IntParameter(this, (byte)1, "XAST_MAX", 325, 475, 0, Manufacturer.Universal, 1, 1, DisplayFormat.Percent); Add(XAST_MAX);
+            XAHD_MAX = new IntParameter(this, 0, "XAHD_MAX", 675, 525, 1000, Manufacturer.Universal, 1, 1, DisplayFormat.Percent); Add(XAHD_MAX);
+            XAST_MAX = new IntParameter(this, 1, "XAST_MAX", 325, 475, 0, Manufacturer.Universal, 1, 1, DisplayFormat.Percent); Add(XAST_MAX);
             // Torlalor builds start the minimums at 533 and 467, closer together than the 625 and
             // 375 used elsewhere. The two still sum to 1000.
-            XAHD_MIN = new IntParameter(this, (byte)9, "XAHD_MIN", Globals.IsTorlalor ? 533 : 625, 525, 1000, Manufacturer.Universal, 1, 1, DisplayFormat.Percent); Add(XAHD_MIN);
-            XAST_MIN = new IntParameter(this, (byte)10, "XAST_MIN", Globals.IsTorlalor ? 467 : 375, 475, 0, Manufacturer.Universal, 1, 1, DisplayFormat.Percent); Add(XAST_MIN);
-            BOW_THRUST_MIN = new IntParameter(this, (byte)25, "BOW_THRUST_MIN", 250, 0, 1000, Manufacturer.Universal, 2, 2, DisplayFormat.Percent); Add(BOW_THRUST_MIN);
-            BOW_THRUST_MAX = new IntParameter(this, (byte)26, "BOW_THRUST_MAX", 1000, 0, 1000, Manufacturer.Universal, 2, 2, DisplayFormat.Percent); Add(BOW_THRUST_MAX);
-            STERN_THRUST_MIN = new IntParameter(this, (byte)27, "STERN_THRUST_MIN", 250, 0, 1000, Manufacturer.Universal, 2, 2, DisplayFormat.Percent); Add(STERN_THRUST_MIN);
-            STERN_THRUST_MAX = new IntParameter(this, (byte)28, "STERN_THRUST_MAX", 1000, 0, 1000, Manufacturer.Universal, 2, 2, DisplayFormat.Percent); Add(STERN_THRUST_MAX);
+            XAHD_MIN = new IntParameter(this, 9, "XAHD_MIN", Globals.IsTorlalor ? 533 : 625, 525, 1000, Manufacturer.Universal, 1, 1, DisplayFormat.Percent); Add(XAHD_MIN);
+            XAST_MIN = new IntParameter(this, 10, "XAST_MIN", Globals.IsTorlalor ? 467 : 375, 475, 0, Manufacturer.Universal, 1, 1, DisplayFormat.Percent); Add(XAST_MIN);
+            BOW_THRUST_MIN = new IntParameter(this, 25, "BOW_THRUST_MIN", 250, 0, 1000, Manufacturer.Universal, 2, 2, DisplayFormat.Percent); Add(BOW_THRUST_MIN);
+            BOW_THRUST_MAX = new IntParameter(this, 26, "BOW_THRUST_MAX", 1000, 0, 1000, Manufacturer.Universal, 2, 2, DisplayFormat.Percent); Add(BOW_THRUST_MAX);
+            STERN_THRUST_MIN = new IntParameter(this, 27, "STERN_THRUST_MIN", 250, 0, 1000, Manufacturer.Universal, 2, 2, DisplayFormat.Percent); Add(STERN_THRUST_MIN);
+            STERN_THRUST_MAX = new IntParameter(this, 28, "STERN_THRUST_MAX", 1000, 0, 1000, Manufacturer.Universal, 2, 2, DisplayFormat.Percent); Add(STERN_THRUST_MAX);
 
             // The port variants reuse the device IDs of the combined parameters (0, 1, 9, 10 and
             // 25 to 28), while the starboard variants take 62 to 70. TransferTo looks parameters
             // up by Name, not by ID.
-            PORT_XAHD_MAX = new IntParameter(this, (byte)0, "PORT_XAHD_MAX", 675, 525, 1000, Manufacturer.Universal, 6, 2, DisplayFormat.Percent); Add(PORT_XAHD_MAX);
-            PORT_XAST_MAX = new IntParameter(this, (byte)1, "PORT_XAST_MAX", 325, 475, 0, Manufacturer.Universal, 6, 2, DisplayFormat.Percent); Add(PORT_XAST_MAX);
-            PORT_XAHD_MIN = new IntParameter(this, (byte)9, "PORT_XAHD_MIN", Globals.IsTorlalor ? 533 : 625, 525, 1000, Manufacturer.Universal, 6, 2, DisplayFormat.Percent); Add(PORT_XAHD_MIN);
-            PORT_XAST_MIN = new IntParameter(this, (byte)10, "PORT_XAST_MIN", Globals.IsTorlalor ? 467 : 375, 475, 0, Manufacturer.Universal, 6, 2, DisplayFormat.Percent); Add(PORT_XAST_MIN);
-            STARBOARD_XAHD_MAX = new IntParameter(this, (byte)67, "STARBOARD_XAHD_MAX", 675, 525, 1000, Manufacturer.Universal, 6, 2, DisplayFormat.Percent); Add(STARBOARD_XAHD_MAX);
-            STARBOARD_XAST_MAX = new IntParameter(this, (byte)68, "STARBOARD_XAST_MAX", 325, 475, 0, Manufacturer.Universal, 6, 2, DisplayFormat.Percent); Add(STARBOARD_XAST_MAX);
-            STARBOARD_XAHD_MIN = new IntParameter(this, (byte)69, "STARBOARD_XAHD_MIN", Globals.IsTorlalor ? 533 : 625, 525, 1000, Manufacturer.Universal, 6, 2, DisplayFormat.Percent); Add(STARBOARD_XAHD_MIN);
-            STARBOARD_XAST_MIN = new IntParameter(this, (byte)70, "STARBOARD_XAST_MIN", Globals.IsTorlalor ? 467 : 375, 475, 0, Manufacturer.Universal, 6, 2, DisplayFormat.Percent); Add(STARBOARD_XAST_MIN);
+            PORT_XAHD_MAX = new IntParameter(this, 0, "PORT_XAHD_MAX", 675, 525, 1000, Manufacturer.Universal, 6, 2, DisplayFormat.Percent); Add(PORT_XAHD_MAX);
+            PORT_XAST_MAX = new IntParameter(this, 1, "PORT_XAST_MAX", 325, 475, 0, Manufacturer.Universal, 6, 2, DisplayFormat.Percent); Add(PORT_XAST_MAX);
+            PORT_XAHD_MIN = new IntParameter(this, 9, "PORT_XAHD_MIN", Globals.IsTorlalor ? 533 : 625, 525, 1000, Manufacturer.Universal, 6, 2, DisplayFormat.Percent); Add(PORT_XAHD_MIN);
+            PORT_XAST_MIN = new IntParameter(this, 10, "PORT_XAST_MIN", Globals.IsTorlalor ? 467 : 375, 475, 0, Manufacturer.Universal, 6, 2, DisplayFormat.Percent); Add(PORT_XAST_MIN);
+            STARBOARD_XAHD_MAX = new IntParameter(this, 67, "STARBOARD_XAHD_MAX", 675, 525, 1000, Manufacturer.Universal, 6, 2, DisplayFormat.Percent); Add(STARBOARD_XAHD_MAX);
+            STARBOARD_XAST_MAX = new IntParameter(this, 68, "STARBOARD_XAST_MAX", 325, 475, 0, Manufacturer.Universal, 6, 2, DisplayFormat.Percent); Add(STARBOARD_XAST_MAX);
+            STARBOARD_XAHD_MIN = new IntParameter(this, 69, "STARBOARD_XAHD_MIN", Globals.IsTorlalor ? 533 : 625, 525, 1000, Manufacturer.Universal, 6, 2, DisplayFormat.Percent); Add(STARBOARD_XAHD_MIN);
+            STARBOARD_XAST_MIN = new IntParameter(this, 70, "STARBOARD_XAST_MIN", Globals.IsTorlalor ? 467 : 375, 475, 0, Manufacturer.Universal, 6, 2, DisplayFormat.Percent); Add(STARBOARD_XAST_MIN);
 
-            BOW_PORT_THRUST_MIN = new IntParameter(this, (byte)25, "BOW_PORT_THRUST_MIN", 250, 0, 1000, Manufacturer.Universal, 6, 2, DisplayFormat.Percent); Add(BOW_PORT_THRUST_MIN);
-            BOW_PORT_THRUST_MAX = new IntParameter(this, (byte)26, "BOW_PORT_THRUST_MAX", 1000, 0, 1000, Manufacturer.Universal, 6, 2, DisplayFormat.Percent); Add(BOW_PORT_THRUST_MAX);
-            STERN_PORT_THRUST_MIN = new IntParameter(this, (byte)27, "STERN_PORT_THRUST_MIN", 250, 0, 1000, Manufacturer.Universal, 6, 2, DisplayFormat.Percent); Add(STERN_PORT_THRUST_MIN);
-            STERN_PORT_THRUST_MAX = new IntParameter(this, (byte)28, "STERN_PORT_THRUST_MAX", 1000, 0, 1000, Manufacturer.Universal, 6, 2, DisplayFormat.Percent); Add(STERN_PORT_THRUST_MAX);
-            BOW_STARBOARD_THRUST_MIN = new IntParameter(this, (byte)62, "BOW_STARBOARD_THRUST_MIN", 250, 0, 1000, Manufacturer.Universal, 6, 2, DisplayFormat.Percent); Add(BOW_STARBOARD_THRUST_MIN);
-            BOW_STARBOARD_THRUST_MAX = new IntParameter(this, (byte)63, "BOW_STARBOARD_THRUST_MAX", 1000, 0, 1000, Manufacturer.Universal, 6, 2, DisplayFormat.Percent); Add(BOW_STARBOARD_THRUST_MAX);
-            STERN_STARBOARD_THRUST_MIN = new IntParameter(this, (byte)64, "STERN_STARBOARD_THRUST_MIN", 250, 0, 1000, Manufacturer.Universal, 6, 2, DisplayFormat.Percent); Add(STERN_STARBOARD_THRUST_MIN);
-            STERN_STARBOARD_THRUST_MAX = new IntParameter(this, (byte)65, "STERN_STARBOARD_THRUST_MAX", 1000, 0, 1000, Manufacturer.Universal, 6, 2, DisplayFormat.Percent); Add(STERN_STARBOARD_THRUST_MAX);
-            RUDDER_CENTERING = new BoolParameter(this, (byte)66, "RUDDER_CENTERING", false, Manufacturer.Universal, 6, 2, "On", "Off"); Add(RUDDER_CENTERING);
+            BOW_PORT_THRUST_MIN = new IntParameter(this, 25, "BOW_PORT_THRUST_MIN", 250, 0, 1000, Manufacturer.Universal, 6, 2, DisplayFormat.Percent); Add(BOW_PORT_THRUST_MIN);
+            BOW_PORT_THRUST_MAX = new IntParameter(this, 26, "BOW_PORT_THRUST_MAX", 1000, 0, 1000, Manufacturer.Universal, 6, 2, DisplayFormat.Percent); Add(BOW_PORT_THRUST_MAX);
+            STERN_PORT_THRUST_MIN = new IntParameter(this, 27, "STERN_PORT_THRUST_MIN", 250, 0, 1000, Manufacturer.Universal, 6, 2, DisplayFormat.Percent); Add(STERN_PORT_THRUST_MIN);
+            STERN_PORT_THRUST_MAX = new IntParameter(this, 28, "STERN_PORT_THRUST_MAX", 1000, 0, 1000, Manufacturer.Universal, 6, 2, DisplayFormat.Percent); Add(STERN_PORT_THRUST_MAX);
+            BOW_STARBOARD_THRUST_MIN = new IntParameter(this, 62, "BOW_STARBOARD_THRUST_MIN", 250, 0, 1000, Manufacturer.Universal, 6, 2, DisplayFormat.Percent); Add(BOW_STARBOARD_THRUST_MIN);
+            BOW_STARBOARD_THRUST_MAX = new IntParameter(this, 63, "BOW_STARBOARD_THRUST_MAX", 1000, 0, 1000, Manufacturer.Universal, 6, 2, DisplayFormat.Percent); Add(BOW_STARBOARD_THRUST_MAX);
+            STERN_STARBOARD_THRUST_MIN = new IntParameter(this, 64, "STERN_STARBOARD_THRUST_MIN", 250, 0, 1000, Manufacturer.Universal, 6, 2, DisplayFormat.Percent); Add(STERN_STARBOARD_THRUST_MIN);
+            STERN_STARBOARD_THRUST_MAX = new IntParameter(this, 65, "STERN_STARBOARD_THRUST_MAX", 1000, 0, 1000, Manufacturer.Universal, 6, 2, DisplayFormat.Percent); Add(STERN_STARBOARD_THRUST_MAX);
+            RUDDER_CENTERING = new BoolParameter(this, 66, "RUDDER_CENTERING", false, Manufacturer.Universal, 6, 2, "On", "Off"); Add(RUDDER_CENTERING);
 
             // The delegate direction flips between generations. In v3 each combined parameter
             // delegates to its port/starboard pair. Otherwise each side delegates to the combined
@@ -342,8 +342,8 @@ namespace JoystickProgrammer.Devices
                 // TransferTo writes JS_REPEATER_ID and reads JS_REPEATER_JS_COUNT only on targets
                 // it has identified as v3. JS_REPEATER_ID is not readable and JS_REPEATER_JS_COUNT
                 // is not writable.
-                JS_REPEATER_ID = new IntParameter(this, (byte) 71, "JS_REPEATER_ID", 0, 0, 6, Manufacturer.Universal, 6, 2, DisplayFormat.Value) { IsReadable = false, IsVolatile = true };  Add(JS_REPEATER_ID);
-                JS_REPEATER_JS_COUNT = new IntParameter(this, (byte) 72, "JS_REPEATER_JS_COUNT", 0, 0, 6, Manufacturer.Universal, 6, 2, DisplayFormat.None) { IsWritable = false, IsVolatile = true }; Add(JS_REPEATER_JS_COUNT);
+                JS_REPEATER_ID = new IntParameter(this, 71, "JS_REPEATER_ID", 0, 0, 6, Manufacturer.Universal, 6, 2, DisplayFormat.Value) { IsReadable = false, IsVolatile = true };  Add(JS_REPEATER_ID);
+                JS_REPEATER_JS_COUNT = new IntParameter(this, 72, "JS_REPEATER_JS_COUNT", 0, 0, 6, Manufacturer.Universal, 6, 2, DisplayFormat.None) { IsWritable = false, IsVolatile = true }; Add(JS_REPEATER_JS_COUNT);
             }
             else
             {
@@ -536,11 +536,11 @@ namespace JoystickProgrammer.Devices
                             $"{parameter.ToLogString()} transfer is possible. Setting target parameter value from '{targetValue}' to '{sourceValue}'");
                         // IsVolatile is forced true only for this write and then restored, so the
                         // target keeps its own setting afterwards.
-                        var volatilazation = targetParam.IsVolatile;
+                        var wasVolatile = targetParam.IsVolatile;
                         targetParam.Synchronized = false;
                         targetParam.IsVolatile = true;
                         targetParam.JoystickValue = sourceValue;
-                        targetParam.IsVolatile = volatilazation;
+                        targetParam.IsVolatile = wasVolatile;
                     }
                 }
                 Globals.Joysticks[joystickID].IsSynchronized = true;

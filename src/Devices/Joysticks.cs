@@ -542,9 +542,9 @@ namespace JoystickProgrammer.Devices
             // Discarded objects are unsubscribed so they can no longer change the active joystick.
             _dummyJS.PropertyChanged -= JoysticksPropertyChanged_Received;
             _dummyJS = null;
-            foreach (var t in _jsList)
+            foreach (var joystick in _jsList)
             {
-                t.PropertyChanged -= JoysticksPropertyChanged_Received;
+                joystick.PropertyChanged -= JoysticksPropertyChanged_Received;
             }
             _jsList.Clear();
             _connectedJSIDsList.Clear();
