@@ -190,7 +190,7 @@ namespace JoystickProgrammer
 
             if (Owner == null) return _joystickValue;
             var owner = Owner.ID;
-            var bridgePrefix = string.Empty;
+            var bridgeSuffix = string.Empty;
             switch (DeviceType)
             {
                 case DeviceType.Joystick:
@@ -208,11 +208,11 @@ namespace JoystickProgrammer
                     // Bridge parameters are always addressed to 17, with ",6" appended after the
                     // parameter ID.
                     owner = 17;
-                    bridgePrefix = ",6";
+                    bridgeSuffix = ",6";
                     break;
             }
 
-            var request = $@"RD,{owner},{ID}{bridgePrefix}{"\r"}";
+            var request = $@"RD,{owner},{ID}{bridgeSuffix}{"\r"}";
             var response = COMPort.SendDataLoop(request, 3);
             var responseCleaned = StringUtilities.CleanCOMString(response);
             var responseCleanedLower = responseCleaned.ToLower();
@@ -302,7 +302,7 @@ namespace JoystickProgrammer
                 return true;
             }
             var owner = Owner.ID;
-            var bridgePrefix = string.Empty;
+            var bridgeSuffix = string.Empty;
             switch (DeviceType)
             {
                 case DeviceType.Joystick:
@@ -319,12 +319,12 @@ namespace JoystickProgrammer
                         return true;
                     }
                     owner = 17;
-                    bridgePrefix = ",6";
+                    bridgeSuffix = ",6";
                     break;
             }
 
 
-            var request = $@"WR,{owner},{ID},{newValue}{bridgePrefix}{"\r"}";
+            var request = $@"WR,{owner},{ID},{newValue}{bridgeSuffix}{"\r"}";
             var response = COMPort.SendDataLoop(request, 3);
             var responseLower = response.ToLower();
 
@@ -356,7 +356,7 @@ namespace JoystickProgrammer
             // synchronized. A mismatch or an unparsable reply returns false.
             if (IsReadable)
             {
-                request = $@"RD,{owner},{ID}{bridgePrefix}{"\r"}";
+                request = $@"RD,{owner},{ID}{bridgeSuffix}{"\r"}";
                 response = StringUtilities.CleanCOMString(COMPort.SendDataLoop(request, 3));
                 int responseInt;
                 if (int.TryParse(response, out responseInt))
@@ -504,9 +504,7 @@ namespace JoystickProgrammer
             // Bounds may be given in either order. Min 100 with Max 0 accepts 0 to 100.
             if (Min > Max)
             {
-                var lowerMin = Max;
-                var higherMax = Min;
-                return value >= lowerMin && (value <= higherMax);
+                return value >= Max && (value <= Min);
             }
             return value >= Min && (value <= Max);
         }
@@ -547,26 +545,26 @@ namespace JoystickProgrammer
             {
                 InvokeHandler.InvokeIfRequired<RadForm>(Globals.MainWindow, o =>
                 {
-                    var result = System.Windows.Forms.MessageBox.Show(Globals.MainWindow,
+                    System.Windows.Forms.MessageBox.Show(Globals.MainWindow,
                         $@"There have been several invalid responses from the Joystick. This is usually caused by the COM Port being in an invalid state.{Environment.NewLine}{Environment.NewLine}This application will restart in an attempt to correct the problem.",
                         "Application Closing", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning,
                         System.Windows.Forms.MessageBoxDefaultButton.Button1);
-                    if (result.ToString() != "dummyText") Globals.ParameterResetCount = 0;
+                    Globals.ParameterResetCount = 0;
                 });
             }
             // The range is shown low to high whatever order Min and Max are in.
-            var range1 = Min;
-            var range2 = Max;
-            if (range2 < range1)
+            var low = Min;
+            var high = Max;
+            if (high < low)
             {
-                var tmp = range1;
-                range1 = range2;
-                range2 = tmp;
+                var tmp = low;
+                low = high;
+                high = tmp;
             }
             var generalMessage =
                 $@"A parameter value on the {Owner.Type} is invalid. To fix the problem, the parameter will be reset to its default value.";
             var specificMessage =
-                $@"Details:{Environment.NewLine}Parameter: {Name}{Environment.NewLine}Valid Values: {range1} to {range2}{Environment.NewLine}{Owner.Type} Value: {invalidValue}{Environment.NewLine}Default Value: {DefaultJoystickValue}";
+                $@"Details:{Environment.NewLine}Parameter: {Name}{Environment.NewLine}Valid Values: {low} to {high}{Environment.NewLine}{Owner.Type} Value: {invalidValue}{Environment.NewLine}Default Value: {DefaultJoystickValue}";
             MainWindow.DisplayMessageBoxError("Invalid Response", generalMessage + Environment.NewLine + Environment.NewLine + specificMessage);
             // The cache is set to -1 before the default is written through JoystickValue.
             _joystickValue = -1;
@@ -580,8 +578,7 @@ namespace JoystickProgrammer
             // Delegate parameters neither log nor raise here.
             if (IsDelegate) return;
 
-            var value = LocalJoystickValue;
-            string strValue = value.ToString();
+            string strValue = LocalJoystickValue.ToString();
             // ReSharper disable once UseStringInterpolation
             var logValue = ToString().Equals(strValue) ? ToString() : strValue + "/" + ToString();
 

@@ -23,7 +23,7 @@ namespace JoystickProgrammer
 
             // Fills the list straight away without raising change events, so a new instance is
             // never empty.
-            Update(notifySubscibers: false);
+            Update(notifySubscribers: false);
         }
 
         /// <summary>
@@ -50,7 +50,7 @@ namespace JoystickProgrammer
         /// <summary>
         /// Refreshes the BindingList to update the parameters in the UI.
         /// </summary>
-        public void Update(bool notifySubscibers = false)
+        public void Update(bool notifySubscribers = false)
         {
             // When the grid form is open, the rebuild runs on its UI thread with layout suspended,
             // so the grid does not redraw after each add.
@@ -59,14 +59,14 @@ namespace JoystickProgrammer
                 {
                     using (new Utilities.SuspendGridLayout(((Forms.ParameterGrid)o).Grid, "Parameters File"))
                     {
-                        UpdateBinding(notifySubscibers);
+                        UpdateBinding(notifySubscribers);
                     }
                 });
             else
-                UpdateBinding(notifySubscibers);
+                UpdateBinding(notifySubscribers);
         }
 
-        void UpdateBinding(bool notifySubscibers = false)
+        void UpdateBinding(bool notifySubscribers = false)
         {
             try
             {
@@ -76,7 +76,7 @@ namespace JoystickProgrammer
                 foreach (var parameter in Globals.Joystick.BindingList)
                 {
                     BindingList.Add(parameter);
-                    if (notifySubscibers)
+                    if (notifySubscribers)
                         parameter.RaisePropertyChanged();
                 }
                 // TIM parameters always follow the joystick parameters, and the indexers depend on
@@ -84,7 +84,7 @@ namespace JoystickProgrammer
                 foreach (var parameter in Globals.TIM.BindingList)
                 {
                     BindingList.Add(parameter);
-                    if (notifySubscibers)
+                    if (notifySubscribers)
                         parameter.RaisePropertyChanged();
                 }
             }

@@ -175,14 +175,14 @@ namespace JoystickProgrammer
             }
         }
 
-        public THRUST_CONFIG(INotifyPropertyChanged SubscribeToPropertyChangedHandler = null)
+        public THRUST_CONFIG(INotifyPropertyChanged propertyChangedSource = null)
         {
             // Starts at code 2: two engines, two thrusters, not proportional, Type1.
             Value = 2;
 
             // The source, such as Globals.Joysticks, passes on each joystick's THRUST_CONFIG change.
-            if (SubscribeToPropertyChangedHandler != null)
-                SubscribeToPropertyChangedHandler.PropertyChanged += JoysticksPropertyChanged_Received;
+            if (propertyChangedSource != null)
+                propertyChangedSource.PropertyChanged += JoysticksPropertyChanged_Received;
         }
 
         private void JoysticksPropertyChanged_Received(object sender, PropertyChangedEventArgs e)

@@ -167,7 +167,7 @@ namespace JoystickProgrammer {
                 // Thruster types use their key in the joystick.
                 int valueConverted = -1;
                 if (typeof(BridgeThrusterType) == TYPE) {
-                    valueConverted = Convert.ToInt32((value as BridgeThrusterType).ID);
+                    valueConverted = (value as BridgeThrusterType).ID;
                 }
                 // Check to see if the connected unit can accept the value.
                 if (CanSet(valueConverted)) {
@@ -196,7 +196,7 @@ namespace JoystickProgrammer {
                         _joystickValue = value;
                         //Type Parameter conversion
                         if (typeof(BridgeThrusterType) == TYPE) {
-                            Value = (TE)Convert.ChangeType((object)BridgeThrusterTypes.GetThrusterType(value), typeof(TE));
+                            Value = (TE)Convert.ChangeType(BridgeThrusterTypes.GetThrusterType(value), typeof(TE));
                         }
                         NotifyPropertyChanged();
                     }
@@ -212,7 +212,7 @@ namespace JoystickProgrammer {
                     if (typeof(BridgeThrusterType) == TYPE) {
                         // Convert.ChangeType passes the object through unchanged when it is
                         // already exactly TE; otherwise it needs IConvertible or it throws.
-                        _value = (TE)Convert.ChangeType((object)BridgeThrusterTypes.GetThrusterType(value), typeof(TE));
+                        _value = (TE)Convert.ChangeType(BridgeThrusterTypes.GetThrusterType(value), typeof(TE));
                     }
                     NotifyPropertyChanged();
                 }
