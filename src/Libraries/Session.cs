@@ -88,22 +88,22 @@ namespace JoystickProgrammer.Libraries
             } catch (Exception exception) {
                 // Logs at most the first 30 characters of the block so the error stays short. The
                 // session still counts as valid, and keeps any entries added before the exception.
-                string founding = _text.Length > 30 ? _text.Substring(0,30) : _text;
-                Log.Error(exception, $"Unable to create Session object from string starting with: {founding}");
+                string excerpt = _text.Length > 30 ? _text.Substring(0,30) : _text;
+                Log.Error(exception, $"Unable to create Session object from string starting with: {excerpt}");
             }
-            Entry index = null;
+            Entry boundaryEntry = null;
             if (Entries > 0)
             {
-                index = EntryList[0];
-                index.Parse();
-                _started = index.Date;
+                boundaryEntry = EntryList[0];
+                boundaryEntry.Parse();
+                _started = boundaryEntry.Date;
             }
             // With a single entry, it is both the first and the last, so Duration is zero.
             if (Entries > 0)
             {
-                index = EntryList[Entries-1];
-                index.Parse();
-                _ended = index.Date;
+                boundaryEntry = EntryList[Entries-1];
+                boundaryEntry.Parse();
+                _ended = boundaryEntry.Date;
             }
             // Frees the raw block once entries hold the text; this is why a second Parse cannot
             // run again.
