@@ -214,9 +214,3 @@ namespace Telerik.WinControls.Layout
 {
     public class WrapLayoutPanel : RadElement { }
 }
-
-namespace TelerikCommon
-{
-    // SystemJoystickSettings.cs imports this namespace but uses nothing from it.
-    internal static class Unused { }
-}

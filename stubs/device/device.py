@@ -1,7 +1,7 @@
 #!/usr/bin/env python3
 """Stand-in for the TIM/joystick hardware: a TIM (device 0), joysticks and optionally a CAN bridge
 (device 17) on a pseudo-terminal, answering the serial protocol of src/COM/COMPort.cs from their own
-parameter tables (../shared/notes/devices-and-serial.md, section 1).
+parameter tables.
 
 Commands end in \\r (a \\n is taken too); each gets one reply line ending in \\n:
   COMM TEST                 -> COMM OK!
@@ -38,11 +38,11 @@ READ_ONLY = {19, 20, 72, 1000, 1001}  # versions and the unit count; bridge 1 an
 class Unit:
     def __init__(self, table, key_param, keys, read_only=READ_ONLY):
         self.table, self.key_param, self.keys, self.read_only = dict(table), key_param, keys, read_only
-        self.enabled, self.units, self.repeat = False, [], 0
+        self.enabled, self.units, self.repeater_id = False, [], 0
 
     def target(self, param):  # a v3 board passes commands on to the selected inactive unit
-        if self.repeat > 0 and param not in (71, 72):
-            return self.units[self.repeat - 1] if self.repeat <= len(self.units) else None
+        if self.repeater_id > 0 and param not in (71, 72):
+            return self.units[self.repeater_id - 1] if self.repeater_id <= len(self.units) else None
         return self
 
     def read(self, param):
@@ -57,7 +57,7 @@ class Unit:
             return "INVALID COMMAND!"
         elif self.enabled:
             if param == 71:
-                self.repeat = value
+                self.repeater_id = value
             self.table[param] = value
         return "COMMAND PASSED!" if self.enabled else "COMMAND FAILED!"
 
