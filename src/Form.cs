@@ -229,7 +229,7 @@ namespace JoystickProgrammer
         {
             // Starts with a newline so the first header is not pressed against the top of the
             // message box.
-            var messageText = Environment.NewLine ?? "";
+            var messageText = Environment.NewLine;
             switch (owner.Name)
             {
             case "SystemConfiguration":
@@ -441,8 +441,8 @@ namespace JoystickProgrammer
                 switch (control.Name)
                 {
                 case "buttonHelp":
-                    ((RadButton) control).Tag = newForm.Name;
-                    ((RadButton) control).Click += HelpButton_Click;
+                    control.Tag = newForm.Name;
+                    control.Click += HelpButton_Click;
                     break;
                 }
 
@@ -641,9 +641,9 @@ namespace JoystickProgrammer
 
         public static void Form_DragDrop(object sender, DragEventArgs e)
         {
-            var file = (string[]) e.Data.GetData(DataFormats.FileDrop, false);
+            var files = (string[]) e.Data.GetData(DataFormats.FileDrop, false);
             // When several files are dropped, only the first is opened, and only on Telerik forms.
-            if (file != null) if (sender is RadForm form) ParameterFileUtilities.OpenParameterFileAsync(file[0], form);
+            if (files != null) if (sender is RadForm form) ParameterFileUtilities.OpenParameterFileAsync(files[0], form);
         }
 
         public static void HelpButton_Click(object sender, EventArgs e)

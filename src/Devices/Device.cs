@@ -380,7 +380,7 @@ namespace JoystickProgrammer.Devices
                var start     = 100 - (int)Math.Round(increment * parameterCount);
 
 
-               mainWindow?.SetProgressBarVisiblity(Telerik.WinControls.ElementVisibility.Visible);
+               mainWindow?.SetProgressBarVisibility(Telerik.WinControls.ElementVisibility.Visible);
                mainWindow?.SetProgressBarPercent(start);
 
                Log.Info($" {ID} Reading all parameters from {Type} ID #{ID}");
@@ -404,7 +404,7 @@ namespace JoystickProgrammer.Devices
 
                IsSynchronized = true;
                Globals.Status = "All parameters have been read successfully";
-               mainWindow?.SetProgressBarVisiblity(Telerik.WinControls.ElementVisibility.Collapsed);
+               mainWindow?.SetProgressBarVisibility(Telerik.WinControls.ElementVisibility.Collapsed);
                Globals.Parameters.Update(false);
                Globals.State.SyncingJoystick = false;
             }

@@ -378,7 +378,7 @@ namespace JoystickProgrammer.Devices
                 // set the message for all displays and start up the process bar
                 Globals.Status = "Searching for Joysticks. Please Wait...";
                 var mainWindow = Globals.MainWindow as MainWindow;
-                mainWindow?.SetProgressBarVisiblity(ElementVisibility.Visible);
+                mainWindow?.SetProgressBarVisibility(ElementVisibility.Visible);
 
                 // read Record 0x19 from each possible joystick.
                 // value should come back with the product version number.
@@ -489,7 +489,7 @@ namespace JoystickProgrammer.Devices
                 // ConnectedJoystickIDs and the ID string promise increasing order, which relies on
                 // this sort.
                 _connectedJSIDsList.Sort();
-                mainWindow?.SetProgressBarVisiblity(ElementVisibility.Collapsed);
+                mainWindow?.SetProgressBarVisibility(ElementVisibility.Collapsed);
                 Globals.Status = "Completed Joystick Search";
                 Globals.State.SearchingForJoysticks = false;
                 // Raised with the collection as sender, so it always reaches listeners.

@@ -54,10 +54,10 @@ namespace JoystickProgrammer.Forms
 
         #region Thread-safe Properties
 
-        public void SetProgressBarVisiblity(ElementVisibility value)
+        public void SetProgressBarVisibility(ElementVisibility value)
         {
             if (InvokeRequired)
-                Invoke(new Action<ElementVisibility>(SetProgressBarVisiblity), value);
+                Invoke(new Action<ElementVisibility>(SetProgressBarVisibility), value);
             else
                 statusBarProgressBar.Visibility = value;
         }
@@ -145,7 +145,7 @@ namespace JoystickProgrammer.Forms
                 switch (value)
                 {
                     case DeviceState.Connected:
-                        string joystickState = string.Empty;
+                        string statusText = string.Empty;
                         switch (Globals.Joystick.Manufacturer)
                         {
                             case Manufacturer.Lordazo:
@@ -153,12 +153,12 @@ namespace JoystickProgrammer.Forms
                                 // Only these two manufacturers are prefixed. Example: "Lordazo
                                 // Joystick v1.20, ID #3". The {0:#0.00} format always shows two
                                 // decimals, so 1.2 becomes "1.20".
-                                joystickState = string.Format("{0} ", Globals.Joystick.Manufacturer);
+                                statusText = string.Format("{0} ", Globals.Joystick.Manufacturer);
                                 break;
                         }
 
-                        joystickState += string.Format("Joystick v{0:#0.00}, ID #{1}", Globals.Joystick.SW_REV.Value, Globals.Joystick.ID);
-                        SetJoystickStatusLabel(joystickState, JoystickStatusLabelState.success);
+                        statusText += string.Format("Joystick v{0:#0.00}, ID #{1}", Globals.Joystick.SW_REV.Value, Globals.Joystick.ID);
+                        SetJoystickStatusLabel(statusText, JoystickStatusLabelState.success);
                         break;
                     case DeviceState.Disconnected:
                     case DeviceState.Error:
@@ -838,10 +838,10 @@ namespace JoystickProgrammer.Forms
             // This runs backwards because Close removes the form from OpenForms, which would shift
             // the later indices of a forward loop. The log watcher is left to Application.Exit: a
             // Close here counts as the user closing it, which would forget that it was open.
-            for (int window = Application.OpenForms.Count - 1; window >= 0; window--)
+            for (int index = Application.OpenForms.Count - 1; index >= 0; index--)
             {
-                if (!(Application.OpenForms[window] is MainWindow || Application.OpenForms[window] is LogWatcher))
-                    Application.OpenForms[window].Close();
+                if (!(Application.OpenForms[index] is MainWindow || Application.OpenForms[index] is LogWatcher))
+                    Application.OpenForms[index].Close();
             }
         }
 
@@ -1411,7 +1411,7 @@ namespace JoystickProgrammer.Forms
             {
                 case "State":
                 case "Manufacturer":
-                case "EOCM_SW_REV":
+                case P.EOCM_SW_REV:
                     TIMState = Globals.TIM.State;
                     break;
                 case "Phase":
@@ -1448,8 +1448,8 @@ namespace JoystickProgrammer.Forms
                 // The countdown starts only when this change follows a click on the Identify
                 // button. The flag is reset so that later writes of the same parameter do not
                 // restart the countdown.
-                case "JS_IDENTIFY_JS":
-                    if (_identifyButtonClicked == true)
+                case P.JS_IDENTIFY_JS:
+                    if (_identifyButtonClicked)
                     {
                         _identifyModeCurrentSecond = 0;
                         IdentifyButtonTimer.Enabled = true;
