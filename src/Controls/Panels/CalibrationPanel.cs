@@ -20,7 +20,7 @@ namespace JoystickProgrammer.Controls.Panels
         /// Same face and size as the normal font, only bold, so switching the selection changes the
         /// weight but not the caption size.
         /// </summary>
-        private readonly System.Drawing.Font _largeFont = new System.Drawing.Font("Arial", 10F,
+        private readonly System.Drawing.Font _boldFont = new System.Drawing.Font("Arial", 10F,
             System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point);
 
         private System.ComponentModel.IContainer components;
@@ -87,7 +87,7 @@ namespace JoystickProgrammer.Controls.Panels
                 page.Item.Font = _normalFont;
 
             // SelectedPage is never null here, because the designer assigns radPageViewPage3.
-            radPageViewParameterAdjustments.SelectedPage.Item.Font = _largeFont;
+            radPageViewParameterAdjustments.SelectedPage.Item.Font = _boldFont;
             // Subscribed after the initial fonts are set, so the first highlight is not applied
             // twice.
             radPageViewParameterAdjustments.SelectedPageChanging += pageViewPage_SelectedPageChanging;
@@ -225,7 +225,7 @@ namespace JoystickProgrammer.Controls.Panels
             if (radPageViewParameterAdjustments.SelectedPage != null)
                 radPageViewParameterAdjustments.SelectedPage.Item.Font = _normalFont;
 
-            e.Page.Item.Font = _largeFont;
+            e.Page.Item.Font = _boldFont;
         }
 
         private void buttonYAhead_Click(object sender, EventArgs e)
@@ -328,14 +328,14 @@ namespace JoystickProgrammer.Controls.Panels
             Globals.State.FormInitializing = false;
         }
 
-        private void radButtonMotionXThruster_Click(object sender, EventArgs e)
+        private void buttonMotionXThruster_Click(object sender, EventArgs e)
         {
             Globals.State.FormInitializing = true;
             Form.OpenWindow(new Forms.SidewaysProportionalThruster());
             Globals.State.FormInitializing = false;
         }
 
-        private void radbuttonMotionXYThruster_Click(object sender, EventArgs e)
+        private void buttonMotionXYThruster_Click(object sender, EventArgs e)
         {
             Globals.State.FormInitializing = true;
             Form.OpenWindow(new Forms.DiagonalThrust_Type2());
@@ -370,7 +370,7 @@ namespace JoystickProgrammer.Controls.Panels
             Globals.State.FormInitializing = false;
         }
 
-        private void radButtonSidewaysThrustMin_Click(object sender, EventArgs e)
+        private void buttonSidewaysThrustMin_Click(object sender, EventArgs e)
         {
             Globals.State.FormInitializing = true;
 
@@ -444,7 +444,7 @@ namespace JoystickProgrammer.Controls.Panels
             // The fonts are disposed even when disposing is false, because this panel created them
             // and nothing else references them.
             _normalFont.Dispose();
-            _largeFont.Dispose();
+            _boldFont.Dispose();
             Globals.Joysticks.PropertyChanged -= JoysticksPropertyChanged_Received;
 
             base.Dispose(disposing);
@@ -665,7 +665,7 @@ namespace JoystickProgrammer.Controls.Panels
             buttonSidewaysThrustMin.TabIndex = 427;
             buttonSidewaysThrustMin.Text = "Sideways Propulsion Thrust (Minimum)";
             buttonSidewaysThrustMin.ThemeName = "Windows8";
-            buttonSidewaysThrustMin.Click += radButtonSidewaysThrustMin_Click;
+            buttonSidewaysThrustMin.Click += buttonSidewaysThrustMin_Click;
             // 
             // labelSidewaysPropulsionStbd
             // 
@@ -729,7 +729,7 @@ namespace JoystickProgrammer.Controls.Panels
             buttonMotionXThruster.TabIndex = 431;
             buttonMotionXThruster.Text = "Sideways Proportional Thruster";
             buttonMotionXThruster.ThemeName = "Windows8";
-            buttonMotionXThruster.Click += radButtonMotionXThruster_Click;
+            buttonMotionXThruster.Click += buttonMotionXThruster_Click;
             // 
             // radPageViewPage5
             // 
@@ -837,7 +837,7 @@ namespace JoystickProgrammer.Controls.Panels
             buttonMotionXYThruster.TabIndex = 451;
             buttonMotionXYThruster.Text = "Diagonal Thrust (DT-Type 2)";
             buttonMotionXYThruster.ThemeName = "Windows8";
-            buttonMotionXYThruster.Click += radbuttonMotionXYThruster_Click;
+            buttonMotionXYThruster.Click += buttonMotionXYThruster_Click;
             // 
             // object_87a504d5_589c_4ae7_b1fb_875659c73c8f
             // 

@@ -15,30 +15,30 @@ namespace JoystickProgrammer.Forms
         {
             // The gap is unsigned, so the direction comes only from which branch runs next. For
             // example, a target of 62 with the needle at 50 gives 12.
-            var num = Math.Abs(gauge.Value - currentNeedle.Value);
-            var num2 = 0f;
-            var num3 = 0f;
+            var difference = Math.Abs(gauge.Value - currentNeedle.Value);
+            var newValue1 = 0f;
+            var newValue2 = 0f;
             if (gauge.Value > currentNeedle.Value)
             {
                 // Any action other than PlusEquals subtracts the gap, so a setting can run
                 // opposite to the gauge.
                 if (_setting1UpAction != ParameterAction.PlusEquals)
                 {
-                    num2 = _parameter1.Value - num;
+                    newValue1 = _parameter1.Value - difference;
                 }
                 else
                 {
-                    num2 = _parameter1.Value + num;
+                    newValue1 = _parameter1.Value + difference;
                 }
                 if (!_singleSetting)
                 {
                     if (_setting2UpAction != ParameterAction.PlusEquals)
                     {
-                        num3 = _parameter2.Value - num;
+                        newValue2 = _parameter2.Value - difference;
                     }
                     else
                     {
-                        num3 = _parameter2.Value + num;
+                        newValue2 = _parameter2.Value + difference;
                     }
                 }
             }
@@ -46,53 +46,53 @@ namespace JoystickProgrammer.Forms
             {
                 if (_setting1DownAction != ParameterAction.PlusEquals)
                 {
-                    num2 = _parameter1.Value - num;
+                    newValue1 = _parameter1.Value - difference;
                 }
                 else
                 {
-                    num2 = _parameter1.Value + num;
+                    newValue1 = _parameter1.Value + difference;
                 }
                 if (!_singleSetting)
                 {
                     if (_setting2DownAction != ParameterAction.PlusEquals)
                     {
-                        num3 = _parameter2.Value - num;
+                        newValue2 = _parameter2.Value - difference;
                     }
                     else
                     {
-                        num3 = _parameter2.Value + num;
+                        newValue2 = _parameter2.Value + difference;
                     }
                 }
             }
             // Clamping happens before the cast, so out-of-range values are pulled back into 0–100
             // first.
-            if (num2 < 0f)
+            if (newValue1 < 0f)
             {
-                num2 = 0f;
+                newValue1 = 0f;
             }
-            else if (num2 > 100f)
+            else if (newValue1 > 100f)
             {
-                num2 = 100f;
+                newValue1 = 100f;
             }
             // The cast truncates, for example 42.7 becomes 42. If the check fails, the old value
             // is kept.
-            if (CheckConstraints(_parameter1, (int)num2))
+            if (CheckConstraints(_parameter1, (int)newValue1))
             {
-                _parameter1.Value = (int)num2;
+                _parameter1.Value = (int)newValue1;
             }
             if (!_singleSetting)
             {
-                if (num3 < 0f)
+                if (newValue2 < 0f)
                 {
-                    num3 = 0f;
+                    newValue2 = 0f;
                 }
-                else if (num3 > 100f)
+                else if (newValue2 > 100f)
                 {
-                    num3 = 100f;
+                    newValue2 = 100f;
                 }
-                if (CheckConstraints(_parameter2, (int)num3))
+                if (CheckConstraints(_parameter2, (int)newValue2))
                 {
-                    _parameter2.Value = (int)num3;
+                    _parameter2.Value = (int)newValue2;
                 }
             }
             // The needle uses the stored value, not the target, so a clamped value shows as stored.

@@ -74,13 +74,13 @@ namespace JoystickProgrammer.Forms {
  
         private bool WarnUser(int sidewaysValue, int diagonalValue) {
             // The message text does not use the two values passed in.
-            return this.ShowDialog("If the diagonal value is set above the sideways values, the diagonal’s performance will be affected.\n\nRecommend increasing the sideways value or decreasing the diagonal value.\n\nSet the diagonal value anyway?");
+            return ConfirmWarning("If the diagonal value is set above the sideways values, the diagonal’s performance will be affected.\n\nRecommend increasing the sideways value or decreasing the diagonal value.\n\nSet the diagonal value anyway?");
         }
 
         /// <summary>
         /// OK is the default button, so pressing Enter accepts the value.
         /// </summary>
-        private bool ShowDialog(string message, string caption = "Warning") {
+        private bool ConfirmWarning(string message, string caption = "Warning") {
             return MessageBox.Show(this, message, caption, MessageBoxButtons.OKCancel, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1) == DialogResult.OK;
         }
 
@@ -88,7 +88,7 @@ namespace JoystickProgrammer.Forms {
             if(e.PropertyName.Equals(_parameter1.Name) || (!_singleSetting && e.PropertyName.Equals(_parameter2.Name))) {
                 InvokeHandler.InvokeIfRequired(gauge, _ => {
                     // In pair mode the needle shows the setting that rises with the speed.
-                    currentNeedle.Value = (float)(this._singleSetting ? _parameter1.Value : (_setting1UpAction == ParameterAction.PlusEquals ? _parameter1 : _parameter2).Value);
+                    currentNeedle.Value = this._singleSetting ? _parameter1.Value : (_setting1UpAction == ParameterAction.PlusEquals ? _parameter1 : _parameter2).Value;
                     this.gauge.Value = this.currentNeedle.Value;
                     // A change arriving from the joystick replaces the dial value, so saving is
                     // disabled until the user steps it again.
