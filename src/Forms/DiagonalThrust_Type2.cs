@@ -16,10 +16,10 @@ namespace JoystickProgrammer.Forms
             IsEngineSelectionVisible = true;
 
             int thrusterConfig = Globals.Joystick.THRUST_CONFIG.JoystickValue;
-            int configValue = (Globals.Joysticks.HasActiveJoystick ? Globals.Joystick.Phase : 2);
+            int phase = Globals.Joysticks.HasActiveJoystick ? Globals.Joystick.Phase : 2;
             // Engine selection is hidden when the phase is below 2 or the thrust config is above
             // 6; with no active joystick the phase counts as 2, so only the config decides.
-            if (configValue < 2 || thrusterConfig > 6)
+            if (phase < 2 || thrusterConfig > 6)
             {
                 IsEngineSelectionVisible = false;
             }

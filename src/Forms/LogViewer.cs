@@ -101,8 +101,7 @@ namespace JoystickProgrammer.Forms
             // The using block closes the reader even if ReadToEnd throws.
             using (var logFile = new StreamReader(path, Encoding.UTF8))
             {
-                var fileContents = logFile.ReadToEnd();
-                return fileContents;
+                return logFile.ReadToEnd();
             }
         }
         #endregion
@@ -113,7 +112,7 @@ namespace JoystickProgrammer.Forms
         /// Load the entries specific to the selected session in the
         /// entries view.
         /// </summary>
-        private void gridSession_SelectionChanged(object sender, EventArgs e)
+        private void gridSessions_SelectionChanged(object sender, EventArgs e)
         {
             // Both a missing current row and a null ID cell fall back to -1, so the early return
             // below skips them. Only positive session IDs load entries.
@@ -137,7 +136,7 @@ namespace JoystickProgrammer.Forms
             // example, ID 1 maps to EntryList[0].
             var entryId = (int?)gridEntries.CurrentRow?.Cells["ID"].Value ?? -1;
             if (entryId <= 0) return;
-            labelEntryText.Text = _session.EntryList[(int)entryId-1].Text;
+            labelEntryText.Text = _session.EntryList[entryId-1].Text;
         }
 
         private void gridSessions_DataBindingComplete(object sender,
@@ -319,7 +318,7 @@ namespace JoystickProgrammer.Forms
             gridSessions.TabIndex = 2;
             gridSessions.DataBindingComplete +=
                 gridSessions_DataBindingComplete;
-            gridSessions.SelectionChanged += gridSession_SelectionChanged;
+            gridSessions.SelectionChanged += gridSessions_SelectionChanged;
             // 
             // gridEntries
             // 

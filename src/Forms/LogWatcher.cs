@@ -360,18 +360,18 @@ namespace JoystickProgrammer.Forms
                     // Find the first occurrence
                     var position = log.GetPositionFromCharIndex(0);
                     var characterIndex = log.GetCharIndexFromPosition(position);
-                    var selectedMatchIndex = _matches[0];
-                    foreach (var matchIndex in _matches)
+                    var selectedMatchStart = _matches[0];
+                    foreach (var matchStart in _matches)
                     {
                         // Picks the last match at or before characterIndex, or the first match if
                         // none is. With matches 12, 40, 95: characterIndex 50 picks 40,
                         // characterIndex 0 picks 12.
-                        if (characterIndex >= matchIndex) selectedMatchIndex = matchIndex;
+                        if (characterIndex >= matchStart) selectedMatchStart = matchStart;
                     }
                     // Save its index
-                    _selectedMatch = _matches.IndexOf(selectedMatchIndex);
+                    _selectedMatch = _matches.IndexOf(selectedMatchStart);
                     // Select it
-                    log.SelectionStart = selectedMatchIndex;
+                    log.SelectionStart = selectedMatchStart;
                     log.SelectionLength = textBoxSearch.Text.Length;
                     // Store the original color of the match
                     _selectedMatchOriginalColor = log.SelectionColor;

@@ -123,7 +123,7 @@ namespace JoystickProgrammer.Forms
             // Row heights are read by index from the current styles: 0 is Open, 2 Save, 4 Transfer
             // and 5 the separator. The styles are rebuilt below in the same seven-row order, so
             // these indexes must stay in step with the Add calls.
-            float firstRowHeight = tableLayoutPanel1.RowStyles[0].Height;
+            float openRowHeight = tableLayoutPanel1.RowStyles[0].Height;
             float saveRowHeight = tableLayoutPanel1.RowStyles[2].Height;
             float transferRowHeight = tableLayoutPanel1.RowStyles[4].Height;
             float sepRowHeight = tableLayoutPanel1.RowStyles[5].Height;
@@ -159,14 +159,14 @@ namespace JoystickProgrammer.Forms
                     groupBoxTransfer.Dispose();
                 }
 
-                float tempHeight = firstRowHeight + saveRowHeight + transferRowHeight;
+                float shownRowsPercent = openRowHeight + saveRowHeight + transferRowHeight;
 
                 // Each shown row's percent becomes its share of the rows still shown. With the
-                // designer values 30/30/40 and Save hidden, tempHeight is 70, so Open becomes
+                // designer values 30/30/40 and Save hidden, shownRowsPercent is 70, so Open becomes
                 // about 42.9 and Transfer about 57.1.
-                firstRowHeight = firstRowHeight / tempHeight * 100;
-                if (_showSave) saveRowHeight = saveRowHeight / tempHeight * 100;
-                if (_showTransfer) transferRowHeight = transferRowHeight / tempHeight * 100;
+                openRowHeight = openRowHeight / shownRowsPercent * 100;
+                if (_showSave) saveRowHeight = saveRowHeight / shownRowsPercent * 100;
+                if (_showTransfer) transferRowHeight = transferRowHeight / shownRowsPercent * 100;
 
                 if (!_showSave && !_showTransfer)
                 {
@@ -184,7 +184,7 @@ namespace JoystickProgrammer.Forms
             // the Done button.
             tableLayoutPanel1.RowStyles.Clear();
 
-            tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Percent, firstRowHeight));
+            tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Percent, openRowHeight));
             tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Absolute, _showSave ? 5f : 0f));
             tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Percent, saveRowHeight));
             tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Absolute, _showTransfer ? 5f : 0f));
@@ -225,11 +225,11 @@ namespace JoystickProgrammer.Forms
                         ? $@"Transferring to Joystick {xferCount} of {totalCount}"
                         : @"Transferring. Please Wait...";
 
-                    bool activeSuccess = Globals.Joystick.TransferTo(joystick.ID);
+                    bool transferred = Globals.Joystick.TransferTo(joystick.ID);
 
                     // Once any transfer fails, success stays false, but the loop still tries every
                     // remaining joystick.
-                    if (success && !activeSuccess)
+                    if (success && !transferred)
                         success = false;
 
                     xferCount++;

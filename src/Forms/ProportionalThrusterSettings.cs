@@ -33,10 +33,10 @@ namespace JoystickProgrammer.Forms
             label1008.Text = @"13%";
             label1009.Text = @"13%";
 
-            var thrustconfig = Globals.Joystick.THRUST_CONFIG.JoystickValue;
+            var thrustConfig = Globals.Joystick.THRUST_CONFIG.JoystickValue;
             // THRUST_CONFIG values 1 and 4 select the single-thruster layout. Every other value
             // shows and saves both groups.
-            SingleThruster = thrustconfig == 1 || thrustconfig == 4;
+            SingleThruster = thrustConfig == 1 || thrustConfig == 4;
             if (SingleThruster)
             {
                 // Read the height before the group is disposed. The form shrinks by this amount
