@@ -159,17 +159,8 @@ namespace JoystickProgrammer.Libraries
                 }
                 // The line number follows the last colon, so a drive letter's colon stays in the file.
                 int colon = fileLocation.LastIndexOf(':');
-                string[] parts = { fileLocation.Substring(0, colon), fileLocation.Substring(colon + 1) };
-                if (parts.Length == 0) {
-                    Log.Warn("Unable to parse file location: '" + fileLocation + "'");
-                    return;
-                }
-                SourceCodeFile = parts[0];
-                if (parts.Length != 2) {
-                    Log.Error($"Unknown log file location format. Number of parts={parts.Length}, fileLocation='{fileLocation}'", parts.Length, fileLocation);
-                    IsValid = false;
-                }
-                if (int.TryParse(parts[1], out int lineNumber))
+                SourceCodeFile = fileLocation.Substring(0, colon);
+                if (int.TryParse(fileLocation.Substring(colon + 1), out int lineNumber))
                 {
                     SourceCodeLineNumber = lineNumber;
                 }
